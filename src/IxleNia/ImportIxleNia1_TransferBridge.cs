@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using MathClasses;
 using SelvaRo;
 using System.Text.RegularExpressions;
 using System.Text.Json;
 
-using MVCore_Base;
 
 namespace IxleNia
 {

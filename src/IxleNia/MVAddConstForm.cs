@@ -4,7 +4,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 
-namespace IxleNia
+using IxleNia;
+
+namespace IxleNia_Version1
 {
 	public class MVAddConstForm : System.Windows.Forms.Form
 	{

@@ -6,7 +6,9 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 
-namespace IxleNia
+using IxleNia;
+
+namespace IxleNia_Version1
 {
 
 	public class MVAppearanceForm : Form

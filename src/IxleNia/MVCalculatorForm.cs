@@ -5,7 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Numerics;
 
-namespace IxleNia
+using IxleNia;
+
+namespace IxleNia_Version1
 {
     /// <summary>
     /// Dialog that evaluates one function or map at a single variable value, working on copies of

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Numerics;
 using System.Windows.Forms;
 
-namespace IxleNia
+using IxleNia;
+
+namespace IxleNia_Version1
 {
   public partial class MVConstantsForm : Form
   {

@@ -4,7 +4,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace IxleNia
+using IxleNia;
+
+namespace IxleNia_Version1
 {
     public partial class MVCosysForm : Form
     {

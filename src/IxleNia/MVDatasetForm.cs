@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace IxleNia
+using IxleNia;
+
+namespace IxleNia_Version1
 {
      /// <summary>
      /// Dialog zum Bearbeiten der Datenreihen-Definitionen; übernimmt die Eingaben

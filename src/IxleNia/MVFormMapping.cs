@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using MVInterpreterCore;
 
 namespace IxleNia {
     public partial class MVFormMapping: Form {

@@ -3,7 +3,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
 
-namespace IxleNia
+using IxleNia;
+
+namespace IxleNia_Version1
 {
 
     /// <summary>

@@ -1,4 +1,4 @@
-namespace IxleNia
+namespace IxleNia_Version1
 {
     partial class MVLegendForm
     {

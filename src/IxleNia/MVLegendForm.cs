@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace IxleNia
+using IxleNia;
+
+namespace IxleNia_Version1
 {
     public partial class MVLegendForm : Form
     {

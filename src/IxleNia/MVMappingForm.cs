@@ -1,7 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-namespace IxleNia
+using IxleNia;
+
+namespace IxleNia_Version1
 {
 	public class MVMappingForm : Form
 	{

@@ -1,6 +1,8 @@
 using System;
 
-namespace IxleNia
+using IxleNia;
+
+namespace IxleNia_Version1
 {
 	internal static class MVCalculator
 	{

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using IxleNia;
 
 namespace IxleNia_Version1 {
     public class MVDatasetDefinition : IEquatable<MVDatasetDefinition> {

@@ -319,5 +319,61 @@ namespace IxleNia_Version1 {
             binWriter.Write((int)MVFileFid.MVEND);
         } // write to file
 
+        /// <summary>
+        /// lists names for a message: all of them if not more than Const_MaxCheckedNameListLength, otherwise only their number
+        /// </summary>
+        private static string getNameListString(List<string> names) {
+            if (names.Count <= Const_MaxCheckedNameListLength)
+                return "[" + string.Join("], [", names) + "]";
+            return names.Count.ToString() + " Definitionen";
+        }
+
+        /// <summary>
+        /// check whether a constant name is used as variable of a function or a conformal mapping (not case sensitive)
+        /// </summary>
+        /// <returns>true, if the name is not used as variable</returns>
+        public bool checkConstantInFcts(string constName, out string rc_Str) {
+            List<string> users = mvFctList.Where(x => string.Compare(x.variable, constName, true) == 0).Select(x => x.name)
+                .Concat(mvMapList.Where(x => string.Compare(x.variable, constName, true) == 0).Select(x => x.name)).ToList();
+            rc_Str = users.Count == 0 ? string.Empty
+                : "Der Name [" + constName + "] wird als Variable verwendet in: " + getNameListString(users) + "\r\n";
+            return users.Count == 0;
+        }
+
+        /// <summary>
+        /// check whether a function or mapping variable is already defined as constant (not case sensitive)
+        /// </summary>
+        /// <returns>true, if the variable is not in the constant list</returns>
+        public bool checkVariableInConstantList(string variable, out string rc_Str) {
+            MVConstDefinition constDef = mvConstList.Find(x => string.Compare(x.name, variable, true) == 0);
+            rc_Str = constDef == null ? string.Empty
+                : "Die Variable [" + variable + "] ist bereits als Konstante [" + constDef.name + "] definiert!\r\n";
+            return constDef == null;
+        }
+
+        /// <summary>
+        /// check constants, functions and mappings for names that differ only in case from another one,
+        /// and for variables that are also defined as constants
+        /// </summary>
+        /// <returns>true, if nothing was found</returns>
+        public bool checkListsForNonCaseSensitiveDuplicates(out string rc_Str) {
+            List<string> names = mvConstList.Select(x => x.name).Concat(mvFctList.Select(x => x.name)).Concat(mvMapList.Select(x => x.name)).ToList();
+            List<string> duplicates = names.GroupBy(x => x.ToLower()).Where(g => g.Count() > 1).Select(g => string.Join(" / ", g)).ToList();
+            string varStr;
+            List<string> variableClashes = mvFctList.Select(x => x.variable).Concat(mvMapList.Select(x => x.variable))
+                .Distinct().Where(x => !checkVariableInConstantList(x, out varStr)).ToList();
+            rc_Str = string.Empty;
+            if (duplicates.Count > 0) {
+                rc_Str += "Namen ohne Unterscheidung von Groß-/Kleinschreibung mehrfach vergeben:\r\n";
+                foreach (string dup in duplicates.Take(Const_MaxDuplicatesToShow))
+                    rc_Str += "\t- " + dup + "\r\n";
+                if (duplicates.Count > Const_MaxDuplicatesToShow)
+                    rc_Str += "\t- ...\r\n";
+            }
+            if (variableClashes.Count > 0)
+                rc_Str += "Als Konstante definierte Variablen: " + getNameListString(variableClashes) + "\r\n";
+            return rc_Str.Length == 0;
+        }
+
     } // class MVModel
 } // namesane

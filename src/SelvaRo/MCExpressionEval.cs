@@ -319,7 +319,7 @@ namespace SelvaRo
             }
 
 
-            if (curResult.id == MCSymTab.MCExprId.MCUndefined)
+            if (curResult.id == MCSymTab.MCExprId.MCUndef)
             {
                 throw new System.Exception("Unerwarteter Start in Formel!:\r\n" + MCExpression.limitedOnEPSL(str, 64));
             }
