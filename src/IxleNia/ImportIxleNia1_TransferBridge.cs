@@ -30,7 +30,7 @@ namespace IxleNia
 
             mvModel.csList = new List<MVCoordSys>();
 
-            foreach (IxleNia_Version1.MVCoordSys ixlenia1_Cs in ixlenia1_Model.csList)
+            foreach (MVCoordSys ixlenia1_Cs in ixlenia1_Model.csList)
             {
                 MVCoordSys mvCs = new MVCoordSys();
                 if ((rc = transfer(mvCs, ixlenia1_Cs)) != ImportIxleNia1Error.NO_ERROR)
@@ -186,7 +186,7 @@ namespace IxleNia
             return rc;
         }
 
-        private static ImportIxleNia1Error transfer(MVSettings mvSettings, IxleNia_Version1.MVSettings ixlenia1_Settings)
+        private static ImportIxleNia1Error transfer(MVSettings mvSettings, MVSettings ixlenia1_Settings)
         {
             ImportIxleNia1Error rc = ImportIxleNia1Error.NO_ERROR;
 
@@ -196,22 +196,22 @@ namespace IxleNia
             return rc;
         }
 
-        private static ImportIxleNia1Error transfer(MVCoordSys mvCs, IxleNia_Version1.MVCoordSys ixlenia1_Cs)
+        private static ImportIxleNia1Error transfer(MVCoordSys mvCs, MVCoordSys ixlenia1_Cs)
         {
             ImportIxleNia1Error rc = ImportIxleNia1Error.NO_ERROR;
             
             switch (ixlenia1_Cs.csType)
             {
-                case IxleNia_Version1.MVCoordSys.mvCSType.ABSOLUTE_VALUE:
+                case MVCoordSys.mvCSType.ABSOLUTE_VALUE:
                     mvCs.csType = MVCoordSys.mvCSType.ABSOLUTE_VALUE;
                     break;
-                case IxleNia_Version1.MVCoordSys.mvCSType.ARGUMENT:
+                case MVCoordSys.mvCSType.ARGUMENT:
                     mvCs.csType = MVCoordSys.mvCSType.ARGUMENT;
                     break;
-                case IxleNia_Version1.MVCoordSys.mvCSType.PLOT:
+                case MVCoordSys.mvCSType.PLOT:
                     mvCs.csType = MVCoordSys.mvCSType.PLOT;
                     break;
-                case IxleNia_Version1.MVCoordSys.mvCSType.MAPPING:
+                case MVCoordSys.mvCSType.MAPPING:
                     mvCs.csType = MVCoordSys.mvCSType.MAPPING;
                     break;
                 default:
@@ -234,10 +234,10 @@ namespace IxleNia
             mvCs.grid_LinesVisible = ixlenia1_Cs.grid_LinesVisible;
 
             switch (ixlenia1_Cs.xStyle) {
-                case IxleNia_Version1.MVCoordSys.mvCSStyle.LINEAR:
+                case MVCoordSys.mvCSStyle.LINEAR:
                     mvCs.xStyle = MVCoordSys.mvCSStyle.LINEAR;
                     break;
-                case IxleNia_Version1.MVCoordSys.mvCSStyle.LOGARITHM:
+                case MVCoordSys.mvCSStyle.LOGARITHM:
                     mvCs.xStyle = MVCoordSys.mvCSStyle.LOGARITHM;
                     break;
                 default:
@@ -246,10 +246,10 @@ namespace IxleNia
             }
             switch (ixlenia1_Cs.yStyle)
             {
-                case IxleNia_Version1.MVCoordSys.mvCSStyle.LINEAR:
+                case MVCoordSys.mvCSStyle.LINEAR:
                     mvCs.yStyle = MVCoordSys.mvCSStyle.LINEAR;
                     break;
-                case IxleNia_Version1.MVCoordSys.mvCSStyle.LOGARITHM:
+                case MVCoordSys.mvCSStyle.LOGARITHM:
                     mvCs.yStyle = MVCoordSys.mvCSStyle.LOGARITHM;
                     break;
                 default:
@@ -287,7 +287,7 @@ namespace IxleNia
             return rc;
         }
 
-        private static ImportIxleNia1Error transfer(MVPen mvPen, IxleNia_Version1.MVPen ixlenia1_Pen)
+        private static ImportIxleNia1Error transfer(MVPen mvPen, MVPen ixlenia1_Pen)
         {
             ImportIxleNia1Error rc = ImportIxleNia1Error.NO_ERROR;
 
@@ -297,19 +297,19 @@ namespace IxleNia
 
             switch (ixlenia1_Pen.curveStyle)
             {
-                case IxleNia_Version1.MVPen.MVCurveStyle.MVLINEAR:
+                case MVPen.MVCurveStyle.MVLINEAR:
                     mvPen.curveStyle = MVPen.MVCurveStyle.MVLINEAR;
                     break;
-                case IxleNia_Version1.MVPen.MVCurveStyle.MVSTAIRS:
+                case MVPen.MVCurveStyle.MVSTAIRS:
                     mvPen.curveStyle = MVPen.MVCurveStyle.MVSTAIRS;
                     break;
-                case IxleNia_Version1.MVPen.MVCurveStyle.MVCROSSES:
+                case MVPen.MVCurveStyle.MVCROSSES:
                     mvPen.curveStyle = MVPen.MVCurveStyle.MVCROSSES;
                     break;
-                case IxleNia_Version1.MVPen.MVCurveStyle.MVCIRCLES:
+                case MVPen.MVCurveStyle.MVCIRCLES:
                     mvPen.curveStyle = MVPen.MVCurveStyle.MVCIRCLES;
                     break;
-                case IxleNia_Version1.MVPen.MVCurveStyle.MVBARS_VERTICAL:
+                case MVPen.MVCurveStyle.MVBARS_VERTICAL:
                     mvPen.curveStyle = MVPen.MVCurveStyle.MVBARS_VERTICAL;
                     break;
                 default:
@@ -321,7 +321,7 @@ namespace IxleNia
 
         }
         
-        private static ImportIxleNia1Error transfer(MVLegendData mvLegend, IxleNia_Version1.MVLegendData ixlenia1_Legend)
+        private static ImportIxleNia1Error transfer(MVLegendData mvLegend, MVLegendData ixlenia1_Legend)
         {
             ImportIxleNia1Error rc = ImportIxleNia1Error.NO_ERROR;
 
@@ -392,7 +392,7 @@ namespace IxleNia
             return rc;
         }
 
-        private static ImportIxleNia1Error transfer(MVMapVariablePart mvVarPart, IxleNia_Version1.MVMapVariablePart ixlenia1_varPart)
+        private static ImportIxleNia1Error transfer(MVMapVariablePart mvVarPart, MVMapVariablePart ixlenia1_varPart)
         {
             ImportIxleNia1Error rc = ImportIxleNia1Error.NO_ERROR;
 

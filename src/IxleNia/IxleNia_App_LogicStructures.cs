@@ -128,6 +128,14 @@ namespace IxleNia
             cp.position = position;
         }
 
+        /// <summary>
+        /// Replaces every "$y" in the legend text by the name of the plotted quantity.
+        /// </summary>
+        public void SubstituteYInText(string yName)
+        {
+            text = text.Replace("$y", yName);
+        }
+
         public enum mvLegendFid
 		{
 		    FID_ACTIVE = 1,
@@ -630,7 +638,8 @@ namespace IxleNia
             MVLINEAR = 0,
             MVSTAIRS = 1,
             MVCROSSES = 2,
-            MVCIRCLES = 3
+            MVCIRCLES = 3,
+            MVBARS_VERTICAL = 4
         };
 
         public string color;
@@ -640,6 +649,13 @@ namespace IxleNia
 
         public MVPen()
         {
+        }
+
+        public MVPen getCopy()
+        {
+            MVPen tmpMVPen = new MVPen();
+            copyTo(tmpMVPen);
+            return tmpMVPen;
         }
 
         public void copyTo(MVPen cp)

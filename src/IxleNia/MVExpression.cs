@@ -240,5 +240,94 @@ namespace IxleNia
                }
                return true;
           }
+
+          private const RegexOptions mvFormerOptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
+          /// <summary> Complex(a,b), New Complex(a,b) and Complex.FromPolarCoordinates(r,phi) of version 1 </summary>
+          private static readonly Regex rxFormerComplexCall = new Regex(@"(?<![A-Za-z0-9_.])(new)?complex(\.frompolarcoordinates)?\(", mvFormerOptions);
+          /// <summary> constants and members of the .NET types Complex and Math, e.g. Complex.ImaginaryOne or Math.Sqrt </summary>
+          private static readonly Regex rxFormerComplexMember = new Regex(@"(?<![A-Za-z0-9_.])(complex|math)\.([A-Za-z0-9]+)", mvFormerOptions);
+          private static readonly Regex rxFormerConjugate = new Regex(@"(?<![A-Za-z0-9_.])conjugate\(", mvFormerOptions);
+          /// <summary> properties of a complex value, e.g. z.Real </summary>
+          private static readonly Regex rxFormerComplexProperty = new Regex(@"\.(real|imaginary|magnitude|phase)(?![A-Za-z0-9_])", mvFormerOptions);
+          private static readonly Dictionary<string, string> mvFormerComplexNames = new Dictionary<string, string>
+          {
+               { "imaginaryone", "j" }, { "zero", "0" }, { "one", "1" }, { "conjugate", "conj" },
+               { "real", "Re" }, { "imaginary", "Im" }, { "magnitude", "abs" }, { "phase", "arg" }
+          };
+
+          /// <summary>
+          /// Version 1 evaluated formulas as VB code over System.Numerics.Complex. This rewrites what
+          /// such formulas wrote for complex numbers into what SelvaRo parses, for example
+          /// "Complex(1,2)*z.Real" into "((1)+j*(2))*Re(z)" or "Complex.Exp(z)" into "exp(z)". The
+          /// string is expected without white space (see prepareForProcessing); text in the current
+          /// syntax passes unchanged.
+          /// </summary>
+          public static string correctFormerComplexSyntax(string str)
+          {
+               Match m;
+               while ((m = rxFormerComplexCall.Match(str)).Success)
+               {
+                    int argStart = m.Index + m.Length;
+                    int end = findClosingBracket(str, argStart - 1);
+                    List<string> args = end < 0 ? null : splitTopLevelArguments(str.Substring(argStart, end - argStart));
+                    if (args == null || args.Count != 2) break;    // left to the parser to report
+                    string repl = m.Groups[2].Success ? "((" + args[0] + ")*exp(j*(" + args[1] + ")))"
+                                                      : "((" + args[0] + ")+j*(" + args[1] + "))";
+                    str = str.Substring(0, m.Index) + repl + str.Substring(end + 1);
+               }
+               str = rxFormerComplexMember.Replace(str, mm =>
+               {
+                    string name = mm.Groups[2].Value.ToLower();
+                    return mvFormerComplexNames.ContainsKey(name) ? mvFormerComplexNames[name] : name;
+               });
+               str = rxFormerConjugate.Replace(str, "conj(");
+               while ((m = rxFormerComplexProperty.Match(str)).Success)
+               {
+                    int start = m.Index - 1;
+                    if (start >= 0 && str[start] == ')')
+                    {
+                         for (int depth = 0; start >= 0; start--)
+                         {
+                              if (str[start] == ')') depth++;
+                              else if (str[start] == '(' && --depth == 0) break;
+                         }
+                         start--;
+                    }
+                    while (start >= 0 && (char.IsLetterOrDigit(str[start]) || str[start] == '_')) start--;
+                    start++;
+                    str = str.Substring(0, start) + mvFormerComplexNames[m.Groups[1].Value.ToLower()] + "("
+                          + str.Substring(start, m.Index - start) + ")" + str.Substring(m.Index + m.Length);
+               }
+               return str;
+          }
+
+          private static int findClosingBracket(string str, int openIndex)
+          {
+               int depth = 0;
+               for (int i = openIndex; i < str.Length; i++)
+               {
+                    if (str[i] == '(') depth++;
+                    else if (str[i] == ')' && --depth == 0) return i;
+               }
+               return -1;
+          }
+
+          private static List<string> splitTopLevelArguments(string str)
+          {
+               List<string> args = new List<string>();
+               int depth = 0, start = 0;
+               for (int i = 0; i < str.Length; i++)
+               {
+                    if (str[i] == '(') depth++;
+                    else if (str[i] == ')') depth--;
+                    else if (str[i] == ',' && depth == 0)
+                    {
+                         args.Add(str.Substring(start, i - start));
+                         start = i + 1;
+                    }
+               }
+               args.Add(str.Substring(start));
+               return args;
+          }
      }
 }

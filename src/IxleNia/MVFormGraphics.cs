@@ -514,7 +514,7 @@ namespace IxleNia
            // Added 2022-07-31: Dash-Pen:
            penData.DashStyle = p.mvPenUConst.dashStyle;
 
-           if (p.notation == MVPenVDefinition.MVPenVDefType.MVPARAM_T)
+           if (p.notation == MVMapDefinition.mvMapNotation.CARTESIAN)
                 legendStr = "u = konst.";
            else
                 legendStr = "r = konst.";
@@ -531,7 +531,7 @@ namespace IxleNia
             // Added 2022-07-31: Dash-Pen:
             penData.DashStyle = p.mvPenVConst.dashStyle;
 
-            if (p.notation == MVPenVDefinition.MVPenVDefType.MVPARAM_T)
+            if (p.notation == MVMapDefinition.mvMapNotation.CARTESIAN)
                 legendStr = "v = konst.";
             else
                 legendStr = "phi = konst.";

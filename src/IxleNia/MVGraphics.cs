@@ -515,6 +515,75 @@ namespace IxleNia
             return MVSinglePlotError.NO_ERROR;
         }
 
+        // helpers of the plots' calculations:
+        protected static bool isSymbolInFormula(string formula, string symbol)
+        {
+            foreach (System.Text.RegularExpressions.Match m in MCExpression.rxSymbolOrNumber.Matches(formula ?? string.Empty))
+            {
+                if (string.Compare(m.Value, symbol) == 0) return true;
+            }
+            return false;
+        }
+
+        // the evaluator knows the model's scalars and the plot's variable, which hides a scalar of the same name
+        protected static MCExpressionEval createEvaluator(List<MCScalar> mcScalarList, MCScalar variable)
+        {
+            List<MCScalar> scalars = new List<MCScalar>(mcScalarList);
+            scalars.RemoveAll(x => string.Compare(x.name, variable.name) == 0);
+            scalars.Add(variable);
+            return new MCExpressionEval(scalars);
+        }
+
+        protected static System.Numerics.Complex evaluate(MCExpressionEval eval, string formula)
+        {
+            MCSymTab sym = eval.eval(formula, 0);
+            if (!sym.isScalar() || sym.mcScalar == null) throw new Exception("Das Ergebnis der Funktion ist kein Skalar!");
+            return sym.mcScalar.isComplex() ? sym.mcScalar.z_value : new System.Numerics.Complex(sym.mcScalar.d_value, 0.0);
+        }
+
+        // ABSOLUTE_VALUE: (x, |value|), ARGUMENT: (x, arg value), else (Re value, Im value)
+        protected static void setPoint(double[,] pts, int i, MVCoordSys.mvCSType csType, double x, System.Numerics.Complex value)
+        {
+            switch (csType)
+            {
+                case MVCoordSys.mvCSType.ABSOLUTE_VALUE:
+                    pts[i, 0] = x; pts[i, 1] = value.Magnitude;
+                    break;
+                case MVCoordSys.mvCSType.ARGUMENT:
+                    pts[i, 0] = x; pts[i, 1] = value.Phase;
+                    break;
+                default:
+                    pts[i, 0] = value.Real; pts[i, 1] = value.Imaginary;
+                    break;
+            }
+        }
+
+        // takes the computed points, unless a logarithmic axis meets data <= 0
+        protected MVSinglePlotError takeData(double[,] pts, MVCoordSys cs, out string rc_str)
+        {
+            rc_str = string.Empty;
+            for (int i = 0; i < pts.GetLength(0); i++)
+            {
+                if ((cs.xStyle == MVCoordSys.mvCSStyle.LOGARITHM && pts[i, 0] <= 0.0)
+                    || (cs.yStyle == MVCoordSys.mvCSStyle.LOGARITHM && pts[i, 1] <= 0.0))
+                {
+                    rc_str = "Logarithmische Achse, aber Wert <= 0 im Punkt " + (i + 1) + "!";
+                    return MVSinglePlotError.LOG_SCALE_BUT_NEGATIVE_DATA;
+                }
+            }
+            dataPt = pts;
+            hasDrawableData = true;
+            return MVSinglePlotError.NO_ERROR;
+        }
+
+        protected static MVSinglePlotError errorOf(Exception exc, out string rc_str)
+        {
+            rc_str = string.Empty;
+            if (MCTask.isOperationCanceledException(exc)) return MVSinglePlotError.CANCELLED_BY_USER;
+            rc_str = exc.Message;
+            return MVSinglePlotError.EXCEPTION;
+        }
+
         public virtual MVSinglePlotError prepareSinglePlot(MVCalcParams mvCalcParams, out string rc_str)
         {
             rc_str = string.Empty;

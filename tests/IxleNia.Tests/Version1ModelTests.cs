@@ -1,6 +1,4 @@
-using IxleNia_Version1;
-
-namespace IxleNia.Tests
+namespace IxleNia_Version1.Tests
 {
     public class Version1ModelTests
     {

@@ -1,6 +1,6 @@
 namespace IxleNia
 {
-  partial class MVCommentForm
+  partial class MVFormComment
   {
     private System.ComponentModel.IContainer components = null;
 
@@ -75,7 +75,7 @@ namespace IxleNia
       this.textBoxComment.Size = new System.Drawing.Size(510, 302);
       this.textBoxComment.TabIndex = 1;
       // 
-      // MVCommentForm
+      // MVFormComment
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace IxleNia
 {
-  public partial class MVCommentForm : Form
+  public partial class MVFormComment : Form
   {
     // Fields
     private MVComment pOrgComment;
@@ -12,11 +12,11 @@ namespace IxleNia
 
     // Constructors
     /// <summary>
-    /// Initializes a new instance of the <see cref="MVCommentForm"/> class.
+    /// Initializes a new instance of the <see cref="MVFormComment"/> class.
     /// </summary>
     /// <param name="sender">The sender.</param>
     /// <param name="pOC">The p oc.</param>
-    public MVCommentForm(object sender, MVComment pOC)
+    public MVFormComment(object sender, MVComment pOC)
     {
       InitializeComponent();
       Icon = new Icon(this.GetType(), "IxleNia_Icon17.ico");
