@@ -1,0 +1,165 @@
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace IxleNia.Tests
+{
+    /// <summary>
+    /// Drives the main window through its own menu handlers; file dialogs are answered the way a
+    /// user does, by typing the file name into Mono's dialog and pressing its open/save button.
+    /// </summary>
+    public class MainWindowTests
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private static FieldInfo FieldInfo(Type type, string name) => type.GetField(name, Private) ?? FieldInfo(type.BaseType, name);
+        internal static object Field(object obj, string name) => FieldInfo(obj.GetType(), name).GetValue(obj);
+        internal static void SetField(object obj, string name, object value) => FieldInfo(obj.GetType(), name).SetValue(obj, value);
+        internal static object Call(object obj, string name, params object[] args) => obj.GetType().GetMethod(name, Private).Invoke(obj, args);
+
+        internal static void Click(Form form, string handler) => Call(form, handler, form, EventArgs.Empty);
+
+        /// <summary>Answers the next showing of the file dialog with the given path.</summary>
+        internal static void AnswerFileDialog(FileDialog dialog, string path)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var button = (Button)Field(dialog, "openSaveButton");
+                if (button == null || !button.Visible) return;
+                timer.Stop();
+                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = path;
+                button.PerformClick();
+            };
+            timer.Start();
+        }
+
+        internal static MVFormMain ShownMainWindow()
+        {
+            var form = new MVFormMain();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        internal static MVModel Model(MVFormMain form) => (MVModel)Field(form, "mvModel");
+
+        private static void WaitForCalculation(MVFormMain form)
+        {
+            var task = (System.Threading.Tasks.Task)Field(form, "calculationActionWorker_Task");
+            while (task != null && !task.IsCompleted) Application.DoEvents();
+            Application.DoEvents();
+        }
+
+        private static void Open(MVFormMain form, string handler, string path)
+        {
+            AnswerFileDialog((FileDialog)Field(form, "openFileDialog1"), path);
+            Click(form, handler);
+            WaitForCalculation(form);
+        }
+
+        [Fact]
+        public void SaveAsNewOpenAndLoadWorkThroughTheMenus()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "ixlenia_test_" + Guid.NewGuid().ToString("N") + ".ixlenia");
+            string path2 = Path.ChangeExtension(path, ".2.ixlenia");
+            MVFormMain form = ShownMainWindow();
+            try
+            {
+                MVModel model = ModelFileTests.ModelWithEveryKind();
+                model.mvSinglePlotList[1].visible = false;                  // its file does not exist
+                SetField(form, "mvModel", model);
+                byte[] saved = ModelFileTests.Bytes(model);
+                AnswerFileDialog((FileDialog)Field(form, "saveFileDialog1"), path);
+                Click(form, "saveAsToolStripMenuItem_Click");
+                Assert.True(File.Exists(path));
+                Assert.Equal("IxleNia - " + path, form.Text);
+
+                Click(form, "newToolStripMenuItem_Click");
+                Assert.Empty(Model(form).mvSinglePlotList);
+                Assert.Equal(MVCoordSys.mvCSType.ABSOLUTE_VALUE, Model(form).mvGraphics.cs.csType);
+
+                Open(form, "openToolStripMenuItem_Click", path);
+                MVModel opened = Model(form);
+                Assert.Equal(new[] { "H", "d", "m" }, opened.mvSinglePlotList.Select(x => x.name));
+                Assert.Equal(MVCoordSys.mvCSType.PLOT, opened.mvGraphics.cs.csType);
+                Assert.Equal(saved, ModelFileTests.Bytes(opened));
+
+                // a second file with one more function is merged by Laden; Speichern writes to the known path
+                opened.mvSinglePlotList.RemoveRange(1, 2);
+                var g = new MVFctDefinition("g") { variable = "x", steps = 1 };
+                g.mcFct.fctStr = "x";
+                opened.mvSinglePlotList.Add(g);
+                SetField(form, "fPath", path2);
+                Click(form, "saveToolStripMenuItem_Click");
+                Open(form, "openToolStripMenuItem_Click", path);
+                Open(form, "loadToolStripMenuItem_Click", path2);
+                Assert.Equal(new[] { "H", "d", "m", "g" }, Model(form).mvSinglePlotList.Select(x => x.name));
+                Assert.Equal("Notiz\r\nNotiz", Model(form).mvComment.commentsText);
+                Assert.EndsWith("*", form.Text.Split(' ')[0]);
+            }
+            finally
+            {
+                SetField(form, "_savedFlag", true);
+                form.Close();
+                File.Delete(path);
+                File.Delete(path2);
+            }
+        }
+
+        [Fact]
+        public void OpenConvertsAVersion1File()
+        {
+            string path = Path.GetTempFileName();
+            var v1 = new IxleNia_Version1.MVModel();
+            v1.mvFctList.Add(new IxleNia_Version1.MVFctDefinition { name = "f", fctStr = "Complex.Exp(x)", variable = "x", xmin = 0, xmax = 1, steps = 4 });
+            using (var writer = new BinaryWriter(File.Create(path)))
+            {
+                writer.Write((int)MVFormMain.MVc2FileFid.FID_IXLENIA_FILE_VERSION);
+                new MVVersionNumber(1, 0, 0).writeToFile(writer);
+                writer.Write((int)MVFormMain.MVc2FileFid.FID_IXLENIA_MODEL);
+                v1.writeToFile(writer);
+                writer.Write((int)MVFormMain.MVc2FileFid.FID_END);
+            }
+            MVFormMain form = ShownMainWindow();
+            try
+            {
+                Open(form, "openToolStripMenuItem_Click", path);
+                var fct = (MVFctDefinition)Model(form).mvSinglePlotList.Single();
+                Assert.Equal("exp(x)", fct.mcFct.fctStr);
+                Assert.Contains(Model(form).mvGraphics.cs, Model(form).csList);
+            }
+            finally
+            {
+                form.Close();
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void DrawingPassComputesTheVisiblePlotsOfTheChosenCoordinateSystem()
+        {
+            MVFormMain form = ShownMainWindow();
+            try
+            {
+                MVModel model = ModelFileTests.ModelWithEveryKind();     // PLOT chosen
+                model.mvSinglePlotList.Add(new MVFctDefinition("hidden") { variable = "x", steps = 3, visible = false });
+                SetField(form, "mvModel", model);
+                Type objType = typeof(MVFormMain).GetNestedType("MVCalculationObjPassed", BindingFlags.NonPublic);
+                var obj = (MVFormGraphics.MVCalculationObjPassed_Base)Activator.CreateInstance(objType, model,
+                              MVFormGraphics.MVCalculationObjPassed_Base.MVCalcPurpose.DRAW_PICTUREBOX);
+                SelvaRo.MCTask.resetCtsAndToken();
+
+                Call(form, "calcDataForPlots", obj);
+
+                Assert.Equal(new[] { "H", "d" }, obj.mvPlotList.Select(x => x.name));   // no mapping, nothing hidden
+                Assert.True(obj.mvPlotList[0].hasDrawableData);
+                Assert.False(obj.mvPlotList[1].hasDrawableData);
+                Assert.Contains("FILE_DOES_NOT_EXIST", obj.excStr);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}
