@@ -51,7 +51,8 @@ namespace IxleNia
                 new MVComboCurveStyle("linear", MVPen.MVCurveStyle.MVLINEAR),
                 new MVComboCurveStyle("stairs", MVPen.MVCurveStyle.MVSTAIRS),
                 new MVComboCurveStyle("crosses", MVPen.MVCurveStyle.MVCROSSES),
-                new MVComboCurveStyle("circles", MVPen.MVCurveStyle.MVCIRCLES)};
+                new MVComboCurveStyle("circles", MVPen.MVCurveStyle.MVCIRCLES),
+                new MVComboCurveStyle("vertical bars", MVPen.MVCurveStyle.MVBARS_VERTICAL)};
     /// <summary>
     /// Curve choices for datasets, used exactly like fctCurve.
     /// </summary>
@@ -59,7 +60,8 @@ namespace IxleNia
                 new MVComboCurveStyle("linear", MVPen.MVCurveStyle.MVLINEAR),
                 new MVComboCurveStyle("stairs", MVPen.MVCurveStyle.MVSTAIRS),
                 new MVComboCurveStyle("crosses", MVPen.MVCurveStyle.MVCROSSES),
-                new MVComboCurveStyle("circles", MVPen.MVCurveStyle.MVCIRCLES)};
+                new MVComboCurveStyle("circles", MVPen.MVCurveStyle.MVCIRCLES),
+                new MVComboCurveStyle("vertical bars", MVPen.MVCurveStyle.MVBARS_VERTICAL)};
     /// <summary>
     /// Mappings are offered linear curves only. A mapping pen with any other curve style finds no
     /// match, so its curve combo stays unselected until the user picks an entry.

@@ -103,6 +103,7 @@ namespace IxleNia
             // creates a new dataset.
             mvDatasetDef.name = MVExpression.getPreparedPlotNameString(comboBoxName.Text);
             mvDatasetDef.path = textBoxFilename.Text;
+            mvDatasetDef.separator = textBoxSeparator.Text;
 
             if (!MVExpression.getDoubleFromString(textBoxColumns.Text, out dTemp))
                 rc_Str += "\t- gesamte Spaltenzahl\r\n";

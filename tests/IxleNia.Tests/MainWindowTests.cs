@@ -1,6 +1,8 @@
 using System.Reflection;
 using System.Windows.Forms;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]   // the forms share one GUI thread
+
 namespace IxleNia.Tests
 {
     /// <summary>
