@@ -14,28 +14,6 @@ namespace IxleNia.Tests
         private static void Type(Form form, string control, string text) => ((Control)Field(form, control)).Text = text;
         private static void Check(Form form, string control) => ((RadioButton)Field(form, control)).Checked = true;
 
-        /// <summary>Answers the message boxes that come up while action runs, in order; returns their texts.</summary>
-        private static List<string> AnsweringMessageBoxes(Action action, params DialogResult[] answers)
-        {
-            var texts = new List<string>();
-            var queue = new Queue<DialogResult>(answers);
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible || queue.Count == 0) continue;
-                    texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + (string)Field(f, "msgbox_text"));
-                    f.DialogResult = queue.Dequeue();
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); }
-            Assert.Empty(queue);
-            return texts;
-        }
-
         private static MVModel ModelWithFunction()
         {
             var model = new MVModel();

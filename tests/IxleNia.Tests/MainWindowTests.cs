@@ -35,6 +35,33 @@ namespace IxleNia.Tests
             timer.Start();
         }
 
+        /// <summary>Answers the message boxes that come up while action runs, in order; returns their texts.</summary>
+        internal static List<string> AnsweringMessageBoxes(Action action, params DialogResult[] answers)
+        {
+            var texts = new List<string>();
+            var queue = new Queue<DialogResult>(answers);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible || queue.Count == 0) continue;
+                    texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + (string)Field(f, "msgbox_text"));
+                    f.DialogResult = queue.Dequeue();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+                for (DateTime end = DateTime.Now.AddSeconds(10); queue.Count > 0 && DateTime.Now < end; )
+                    Application.DoEvents();       // boxes that come up once a calculation is done
+            }
+            finally { timer.Stop(); }
+            Assert.Empty(queue);
+            return texts;
+        }
+
         internal static MVFormMain ShownMainWindow()
         {
             var form = new MVFormMain();
@@ -106,6 +133,41 @@ namespace IxleNia.Tests
                 File.Delete(path);
                 File.Delete(path2);
             }
+        }
+
+        [Fact]
+        public void CommentIsEditedAndExitAsksAboutUnsavedChanges()
+        {
+            MVFormMain form = ShownMainWindow();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<MVFormComment>().FirstOrDefault();
+                if (dialog == null || !dialog.Visible) return;
+                timer.Stop();
+                ((TextBox)Field(dialog, "textBoxComment")).Text = "neu";
+                ((Button)Field(dialog, "buttonOk")).PerformClick();
+            };
+            timer.Start();
+            Click(form, "commentToolStripMenuItem_Click");
+            Assert.Equal("neu", Model(form).mvComment.commentsText);
+            Assert.Equal("IxleNia*", form.Text);
+
+            Assert.Contains("Speichern?", AnsweringMessageBoxes(() => form.Close(), DialogResult.Cancel).Single());
+            Assert.True(form.Visible);
+            AnsweringMessageBoxes(() => form.Close(), DialogResult.No);
+            Assert.False(form.Visible);
+        }
+
+        [Fact]
+        public void CopyRunsToTheClipboardCallAndReportsWhatThePlatformRefuses()
+        {
+            MVFormMain form = ShownMainWindow();
+            try
+            {
+                Assert.Contains("Fehler beim Kopieren", AnsweringMessageBoxes(() => Click(form, "editCopyEmfMenuItem_Click_Start"), DialogResult.OK).Single());
+            }
+            finally { form.Close(); }
         }
 
         [Fact]
