@@ -256,8 +256,8 @@ namespace IxleNia {
 
 				// The calculator gets a one-entry list built from the current fields plus the
 				// model's scalar list, and runs modally.
-				MVFormCalculator calc = new MVFormCalculator(this, pOrgModel, mvFctList, pOrgModel.mcScalarList);
-				calc.ShowDialog();
+				using (MVFormCalculator calc = new MVFormCalculator(this, pOrgModel, mvFctList, pOrgModel.mcScalarList))
+					calc.ShowDialog();
 				mvFctList.Clear();
 				mvFctList = null;
 			}

@@ -1247,17 +1247,18 @@ namespace IxleNia
                 // call the created dialog
                 //
                 if (mvDialog != null)
-                    if (mvDialog.ShowDialog() == DialogResult.OK)
-                    {
-                        // Only OK marks the model as changed; Cancel leaves savedFlag and the
-                        // picture untouched.
-                        savedFlag = false;
+                    using (mvDialog)
+                        if (mvDialog.ShowDialog() == DialogResult.OK)
+                        {
+                            // Only OK marks the model as changed; Cancel leaves savedFlag and the
+                            // picture untouched.
+                            savedFlag = false;
 
-                        // Invalidating with children triggers pBoxMain's Paint, which redraws only
-                        // the axes; curves need a click to be recalculated with the new
-                        // definitions.
-                        this.Invalidate(true);
-                    }
+                            // Invalidating with children triggers pBoxMain's Paint, which redraws only
+                            // the axes; curves need a click to be recalculated with the new
+                            // definitions.
+                            this.Invalidate(true);
+                        }
 
             }
             catch (Exception exc)
@@ -1692,12 +1693,11 @@ namespace IxleNia
 
                 // Edits mvModel.mvComment in a modal dialog; OK marks the model as unsaved, and no
                 // redraw is triggered.
-                MVFormComment cFormComment = new MVFormComment(this, mvModel.mvComment);
-
-                if (cFormComment.ShowDialog() == DialogResult.OK)
-                {
-                    savedFlag = false;
-                }
+                using (MVFormComment cFormComment = new MVFormComment(this, mvModel.mvComment))
+                    if (cFormComment.ShowDialog() == DialogResult.OK)
+                    {
+                        savedFlag = false;
+                    }
             }
             catch (Exception exc)
             {
@@ -2018,8 +2018,8 @@ namespace IxleNia
                     return;
 
                 // Modal information dialog; its result is ignored.
-                MVFormAbout cFormAbout = new MVFormAbout();
-                cFormAbout.ShowDialog();
+                using (MVFormAbout cFormAbout = new MVFormAbout())
+                    cFormAbout.ShowDialog();
             }
             catch (Exception exc)
             {

@@ -475,8 +475,8 @@ namespace IxleNia {
 
                 // The calculator runs modally on a one-element list holding only this temporary
                 // definition, so nothing it does reaches localPlotList.
-                MVFormCalculator f = new MVFormCalculator(this, this.pOrgModel, spl, this.pOrgModel.mcScalarList);
-                f.ShowDialog();
+                using (MVFormCalculator f = new MVFormCalculator(this, this.pOrgModel, spl, this.pOrgModel.mcScalarList))
+                    f.ShowDialog();
 
                 spl.Clear();
                 spl = null!;

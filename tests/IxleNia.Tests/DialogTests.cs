@@ -77,10 +77,11 @@ namespace IxleNia.Tests
             Assert.Contains("Schritte", AnsweringMessageBoxes(() => Click(dialog, "buttonAdd_Click"), DialogResult.OK).Single());
 
             string calculatorFunction = null;
+            MVFormCalculator calc = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var calc = Application.OpenForms.OfType<MVFormCalculator>().FirstOrDefault();
+                calc = Application.OpenForms.OfType<MVFormCalculator>().FirstOrDefault();
                 if (calc == null) return;
                 timer.Stop();
                 calculatorFunction = ((TextBox)Field(calc, "textBoxFunction")).Text;
@@ -89,6 +90,7 @@ namespace IxleNia.Tests
             timer.Start();
             Click(dialog, "buttonCalculator_Click");
             Assert.Equal("exp(x)/1", calculatorFunction);
+            Assert.True(calc.IsDisposed);
 
             ((ComboBox)Field(dialog, "comboBoxName")).SelectedItem = "f";
             Click(dialog, "buttonDelete_Click");

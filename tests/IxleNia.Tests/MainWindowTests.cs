@@ -139,10 +139,11 @@ namespace IxleNia.Tests
         public void CommentIsEditedAndExitAsksAboutUnsavedChanges()
         {
             MVFormMain form = ShownMainWindow();
+            MVFormComment dialog = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var dialog = Application.OpenForms.OfType<MVFormComment>().FirstOrDefault();
+                dialog = Application.OpenForms.OfType<MVFormComment>().FirstOrDefault();
                 if (dialog == null || !dialog.Visible) return;
                 timer.Stop();
                 ((TextBox)Field(dialog, "textBoxComment")).Text = "neu";
@@ -152,11 +153,36 @@ namespace IxleNia.Tests
             Click(form, "commentToolStripMenuItem_Click");
             Assert.Equal("neu", Model(form).mvComment.commentsText);
             Assert.Equal("IxleNia*", form.Text);
+            Assert.True(dialog.IsDisposed);
 
             Assert.Contains("Speichern?", AnsweringMessageBoxes(() => form.Close(), DialogResult.Cancel).Single());
             Assert.True(form.Visible);
             AnsweringMessageBoxes(() => form.Close(), DialogResult.No);
             Assert.False(form.Visible);
+        }
+
+        [Fact]
+        public void DefinitionsDialogIsDisposedOnceClosedAfterItsErrorBox()
+        {
+            MVFormMain form = ShownMainWindow();
+            try
+            {
+                MVFormCosys dialog = null;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    dialog = Application.OpenForms.OfType<MVFormCosys>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    ((TextBox)Field(dialog, "textBoxYmin")).Text = "20";
+                    AnsweringMessageBoxes(() => Click(dialog, "buttonOk_Click"), DialogResult.OK);
+                    Click(dialog, "buttonCancel_Click");
+                };
+                timer.Start();
+                Call(form, "definitionsMenuItems_Click", Field(form, "coSystemToolStripMenuItem"), EventArgs.Empty);
+                Assert.True(dialog.IsDisposed);     // else Mono's finalizer disposes it later and ends the process
+            }
+            finally { form.Close(); }
         }
 
         [Fact]
