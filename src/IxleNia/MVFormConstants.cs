@@ -51,6 +51,8 @@ namespace IxleNia
 
             radioButtonReal.Checked = true;
             updateComboBoxName();
+            if (comboBoxName.Items.Count > 0)
+                comboBoxName.SelectedIndex = 0;
         }
 
         private void updateComboBoxName()
@@ -90,7 +92,7 @@ namespace IxleNia
 
         /// <summary>
         /// The name must be a valid variable name; a name that a plot uses as its variable is taken
-        /// only when the user agrees, since that plot would then not be drawn.
+        /// only when the user agrees, since in that plot the variable hides the constant.
         /// </summary>
         private bool validationCheck(MCScalar scalar)
         {
@@ -104,7 +106,7 @@ namespace IxleNia
             if (users.Count > 0)
             {
                 return MessageBox.Show("Der Name [" + scalar.name + "] wird als Variable verwendet in: [" + string.Join("], [", users) + "]\r\n"
-                                       + "Soll die Konstante dennoch so übernommen werden? Diese Plots würden dann nicht gezeichnet!",
+                                       + "Soll die Konstante dennoch so übernommen werden? In diesen Plots verdeckt die Variable die Konstante!",
                                        "Hinweis!", MessageBoxButtons.YesNoCancel) == DialogResult.Yes;
             }
             return true;
@@ -221,38 +223,157 @@ namespace IxleNia
 
         private void InitializeComponent()
         {
-            labelName = new Label { Location = new Point(12, 15), Size = new Size(80, 20), Text = "Name:" };
-            comboBoxName = new ComboBox { Location = new Point(100, 12), Size = new Size(200, 21), Name = "comboBoxName" };
-            radioButtonReal = new RadioButton { Location = new Point(100, 42), Size = new Size(80, 20), Text = "reell", Name = "radioButtonReal" };
-            radioButtonComplex = new RadioButton { Location = new Point(190, 42), Size = new Size(90, 20), Text = "komplex", Name = "radioButtonComplex" };
-            labelRe = new Label { Location = new Point(12, 75), Size = new Size(80, 20), Text = "Wert:" };
-            textBoxRe = new TextBox { Location = new Point(100, 72), Size = new Size(200, 20), Name = "textBoxRe" };
-            labelIm = new Label { Location = new Point(12, 105), Size = new Size(80, 20), Text = "Im{}:" };
-            textBoxIm = new TextBox { Location = new Point(100, 102), Size = new Size(200, 20), Name = "textBoxIm" };
-            buttonAdd = new Button { Location = new Point(320, 10), Size = new Size(85, 23), Text = "setzen", Name = "buttonAdd" };
-            buttonDelete = new Button { Location = new Point(320, 40), Size = new Size(85, 23), Text = "löschen", Name = "buttonDelete" };
-            buttonOk = new Button { Location = new Point(320, 100), Size = new Size(85, 23), Text = "ok", Name = "buttonOk" };
-            buttonCancel = new Button { Location = new Point(320, 130), Size = new Size(85, 23), Text = "abbrechen", Name = "buttonCancel" };
+            labelName = new Label();
+            comboBoxName = new ComboBox();
+            buttonAdd = new Button();
+            buttonDelete = new Button();
+            radioButtonReal = new RadioButton();
+            radioButtonComplex = new RadioButton();
+            labelRe = new Label();
+            textBoxRe = new TextBox();
+            labelIm = new Label();
+            textBoxIm = new TextBox();
+            buttonCancel = new Button();
+            buttonOk = new Button();
             SuspendLayout();
-
+            //
+            // labelName
+            //
+            labelName.AutoSize = true;
+            labelName.Location = new Point(36, 32);
+            labelName.Name = "labelName";
+            labelName.Size = new Size(38, 13);
+            labelName.TabIndex = 0;
+            labelName.Text = "Name:";
+            //
+            // comboBoxName
+            //
+            comboBoxName.FormattingEnabled = true;
+            comboBoxName.Location = new Point(97, 29);
+            comboBoxName.Name = "comboBoxName";
+            comboBoxName.Size = new Size(197, 21);
+            comboBoxName.TabIndex = 1;
             comboBoxName.SelectedIndexChanged += comboBoxName_SelectedIndexChanged;
-            radioButtonReal.CheckedChanged += radioButton_CheckedChanged;
-            radioButtonComplex.CheckedChanged += radioButton_CheckedChanged;
+            //
+            // buttonAdd
+            //
+            buttonAdd.Location = new Point(300, 29);
+            buttonAdd.Name = "buttonAdd";
+            buttonAdd.Size = new Size(75, 23);
+            buttonAdd.TabIndex = 6;
+            buttonAdd.Text = "setzen";
+            buttonAdd.UseVisualStyleBackColor = true;
             buttonAdd.Click += buttonAdd_Click;
+            //
+            // buttonDelete
+            //
+            buttonDelete.Location = new Point(300, 58);
+            buttonDelete.Name = "buttonDelete";
+            buttonDelete.Size = new Size(75, 23);
+            buttonDelete.TabIndex = 7;
+            buttonDelete.Text = "löschen";
+            buttonDelete.UseVisualStyleBackColor = true;
             buttonDelete.Click += buttonDelete_Click;
-            buttonOk.Click += buttonOk_Click;
+            //
+            // radioButtonReal
+            //
+            radioButtonReal.AutoSize = true;
+            radioButtonReal.Location = new Point(97, 100);
+            radioButtonReal.Name = "radioButtonReal";
+            radioButtonReal.Size = new Size(47, 17);
+            radioButtonReal.TabIndex = 2;
+            radioButtonReal.Text = "reell";
+            radioButtonReal.UseVisualStyleBackColor = true;
+            radioButtonReal.CheckedChanged += radioButton_CheckedChanged;
+            //
+            // radioButtonComplex
+            //
+            radioButtonComplex.AutoSize = true;
+            radioButtonComplex.Location = new Point(190, 100);
+            radioButtonComplex.Name = "radioButtonComplex";
+            radioButtonComplex.Size = new Size(66, 17);
+            radioButtonComplex.TabIndex = 3;
+            radioButtonComplex.Text = "komplex";
+            radioButtonComplex.UseVisualStyleBackColor = true;
+            radioButtonComplex.CheckedChanged += radioButton_CheckedChanged;
+            //
+            // labelRe
+            //
+            labelRe.AutoSize = true;
+            labelRe.Location = new Point(36, 143);
+            labelRe.Name = "labelRe";
+            labelRe.Size = new Size(33, 13);
+            labelRe.TabIndex = 8;
+            labelRe.Text = "Wert:";
+            //
+            // textBoxRe
+            //
+            textBoxRe.Location = new Point(97, 140);
+            textBoxRe.Name = "textBoxRe";
+            textBoxRe.Size = new Size(197, 20);
+            textBoxRe.TabIndex = 4;
+            //
+            // labelIm
+            //
+            labelIm.AutoSize = true;
+            labelIm.Location = new Point(36, 183);
+            labelIm.Name = "labelIm";
+            labelIm.Size = new Size(30, 13);
+            labelIm.TabIndex = 9;
+            labelIm.Text = "Im{}:";
+            //
+            // textBoxIm
+            //
+            textBoxIm.Location = new Point(97, 180);
+            textBoxIm.Name = "textBoxIm";
+            textBoxIm.Size = new Size(197, 20);
+            textBoxIm.TabIndex = 5;
+            //
+            // buttonCancel
+            //
+            buttonCancel.Location = new Point(65, 230);
+            buttonCancel.Name = "buttonCancel";
+            buttonCancel.Size = new Size(110, 23);
+            buttonCancel.TabIndex = 10;
+            buttonCancel.Text = "abbrechen";
+            buttonCancel.UseVisualStyleBackColor = true;
             buttonCancel.Click += buttonCancel_Click;
-
-            ClientSize = new Size(420, 170);
-            Controls.AddRange(new Control[] { labelName, comboBoxName, radioButtonReal, radioButtonComplex, labelRe, textBoxRe,
-                                              labelIm, textBoxIm, buttonAdd, buttonDelete, buttonOk, buttonCancel });
-            FormBorderStyle = FormBorderStyle.FixedDialog;
+            //
+            // buttonOk
+            //
+            buttonOk.Location = new Point(265, 230);
+            buttonOk.Name = "buttonOk";
+            buttonOk.Size = new Size(110, 23);
+            buttonOk.TabIndex = 11;
+            buttonOk.Text = "ok";
+            buttonOk.UseVisualStyleBackColor = true;
+            buttonOk.Click += buttonOk_Click;
+            //
+            // MVFormConstants
+            //
+            AutoScaleDimensions = new SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(437, 298);
+            Controls.Add(buttonOk);
+            Controls.Add(buttonCancel);
+            Controls.Add(textBoxIm);
+            Controls.Add(labelIm);
+            Controls.Add(textBoxRe);
+            Controls.Add(labelRe);
+            Controls.Add(radioButtonComplex);
+            Controls.Add(radioButtonReal);
+            Controls.Add(buttonDelete);
+            Controls.Add(buttonAdd);
+            Controls.Add(comboBoxName);
+            Controls.Add(labelName);
+            Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             KeyPreview = true;
-            KeyDown += MVFormConstants_KeyDown;
-            MaximizeBox = false;
-            MinimizeBox = false;
+            MaximumSize = new Size(453, 337);
+            MinimumSize = new Size(453, 337);
+            Name = "MVFormConstants";
             StartPosition = FormStartPosition.CenterParent;
             Text = "Konstanten";
+            KeyDown += MVFormConstants_KeyDown;
             ResumeLayout(false);
             PerformLayout();
         }

@@ -40,7 +40,7 @@ namespace IxleNia.Tests
             Type(dialog, "comboBoxName", "R"); Type(dialog, "textBoxRe", "3");
             Click(dialog, "buttonAdd_Click");
             Type(dialog, "comboBoxName", "w");                        // the function's variable
-            AnsweringMessageBoxes(() => Click(dialog, "buttonAdd_Click"), DialogResult.No);
+            Assert.Contains("verdeckt", AnsweringMessageBoxes(() => Click(dialog, "buttonAdd_Click"), DialogResult.No).Single());
 
             ((ComboBox)Field(dialog, "comboBoxName")).SelectedItem = "c";
             Assert.Contains("[H]", AnsweringMessageBoxes(() => Click(dialog, "buttonDelete_Click"), DialogResult.No).Single());
@@ -56,6 +56,7 @@ namespace IxleNia.Tests
             Assert.Equal(-3.0, fct.dataPt[0, 1], 9);
 
             dialog = new MVFormConstants(null, model, model.mvSinglePlotList, model.mcScalarList);
+            Assert.Equal(("R", "3"), ((string)((ComboBox)Field(dialog, "comboBoxName")).SelectedItem, ((TextBox)Field(dialog, "textBoxRe")).Text));
             ((ComboBox)Field(dialog, "comboBoxName")).SelectedItem = "c";
             AnsweringMessageBoxes(() => Click(dialog, "buttonDelete_Click"), DialogResult.Yes);
             Click(dialog, "buttonOk_Click");
@@ -78,16 +79,12 @@ namespace IxleNia.Tests
 
             string calculatorFunction = null;
             MVFormCalculator calc = null;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            WhenShown<MVFormCalculator>(shown =>
             {
-                calc = Application.OpenForms.OfType<MVFormCalculator>().FirstOrDefault();
-                if (calc == null) return;
-                timer.Stop();
+                calc = shown;
                 calculatorFunction = ((TextBox)Field(calc, "textBoxFunction")).Text;
                 calc.Close();
-            };
-            timer.Start();
+            });
             Click(dialog, "buttonCalculator_Click");
             Assert.Equal("exp(x)/1", calculatorFunction);
             Assert.True(calc.IsDisposed);

@@ -35,6 +35,20 @@ namespace IxleNia.Tests
             timer.Start();
         }
 
+        /// <summary>Acts on the next form of type T once it is shown.</summary>
+        internal static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                act(form);
+            };
+            timer.Start();
+        }
+
         /// <summary>Answers the message boxes that come up while action runs, in order; returns their texts.</summary>
         internal static List<string> AnsweringMessageBoxes(Action action, params DialogResult[] answers)
         {
@@ -140,16 +154,12 @@ namespace IxleNia.Tests
         {
             MVFormMain form = ShownMainWindow();
             MVFormComment dialog = null;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            WhenShown<MVFormComment>(shown =>
             {
-                dialog = Application.OpenForms.OfType<MVFormComment>().FirstOrDefault();
-                if (dialog == null || !dialog.Visible) return;
-                timer.Stop();
+                dialog = shown;
                 ((TextBox)Field(dialog, "textBoxComment")).Text = "neu";
                 ((Button)Field(dialog, "buttonOk")).PerformClick();
-            };
-            timer.Start();
+            });
             Click(form, "commentToolStripMenuItem_Click");
             Assert.Equal("neu", Model(form).mvComment.commentsText);
             Assert.Equal("IxleNia*", form.Text);
@@ -168,19 +178,33 @@ namespace IxleNia.Tests
             try
             {
                 MVFormCosys dialog = null;
-                var timer = new Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+                WhenShown<MVFormCosys>(shown =>
                 {
-                    dialog = Application.OpenForms.OfType<MVFormCosys>().FirstOrDefault(f => f.Visible);
-                    if (dialog == null) return;
-                    timer.Stop();
+                    dialog = shown;
                     ((TextBox)Field(dialog, "textBoxYmin")).Text = "20";
                     AnsweringMessageBoxes(() => Click(dialog, "buttonOk_Click"), DialogResult.OK);
                     Click(dialog, "buttonCancel_Click");
-                };
-                timer.Start();
+                });
                 Call(form, "definitionsMenuItems_Click", Field(form, "coSystemToolStripMenuItem"), EventArgs.Empty);
                 Assert.True(dialog.IsDisposed);     // else Mono's finalizer disposes it later and ends the process
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void AboutShowsTheCodeVersionOnce()
+        {
+            MVFormMain form = ShownMainWindow();
+            try
+            {
+                string version = null;
+                WhenShown<MVFormAbout>(about =>
+                {
+                    version = ((Label)Field(about, "labelVersion")).Text;
+                    about.Close();
+                });
+                Click(form, "aboutToolStripMenuItem_Click");
+                Assert.Equal(MVUpwardPortables.mvVersionNumber_currentCode.getVersionString(), version);
             }
             finally { form.Close(); }
         }
