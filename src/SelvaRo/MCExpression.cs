@@ -39,6 +39,7 @@ namespace SelvaRo {
         static public Complex mcSqr(Complex x) { return (Complex.Multiply(x, x)); }
 
         static public double mcSign(double x) { return Math.Sign(x); }
+        static public double mcFmod(double x, double y) { return x % y; }
 
         static public double mcSec(double x) { return 1 / Math.Cos(x); }
         static public double mcCosec(double x) { return 1 / Math.Sin(x); }
@@ -1130,7 +1131,7 @@ namespace SelvaRo {
             new MCSymTab("conj",null,null,Complex.Conjugate,null,null,MCSymTab.MCExprId.MCFct1, MCSymTab.MCTrigFct.MCconj),
             new MCSymTab("cosh",Math.Cosh,null,Complex.Cosh,null,null,MCSymTab.MCExprId.MCFct1, MCSymTab.MCTrigFct.MCCosh),
             new MCSymTab("floor",Math.Floor,null,null,null,null,MCSymTab.MCExprId.MCFct1, MCSymTab.MCTrigFct.MCfloor),
-            new MCSymTab("fmod",null,Math.IEEERemainder,null,null,null,MCSymTab.MCExprId.MCFct2,MCSymTab.MCTrigFct.MCfmod),
+            new MCSymTab("fmod",null,mcFmod,null,null,null,MCSymTab.MCExprId.MCFct2,MCSymTab.MCTrigFct.MCfmod),
             new MCSymTab("log10",Math.Log10,null,Complex.Log10,null,null,MCSymTab.MCExprId.MCFct1,MCSymTab.MCTrigFct.MClog10),
             new MCSymTab("max",null,Math.Max,null,null,null,MCSymTab.MCExprId.MCFct2, MCSymTab.MCTrigFct.MCmax),
             new MCSymTab("min",null,Math.Min,null,null,null,MCSymTab.MCExprId.MCFct2, MCSymTab.MCTrigFct.MCmin),

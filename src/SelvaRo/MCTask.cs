@@ -92,7 +92,7 @@ namespace SelvaRo
         public static bool waitForTask(System.Threading.Tasks.Task actionWorker_Task, MCCancelWaitErrorMsg mcErrorMsg)
         {
             bool waitOk = true;
-            if (actionWorker_Task?.Status == TaskStatus.Running)
+            if (actionWorker_Task != null && !actionWorker_Task.IsCompleted)
                 waitOk = actionWorker_Task.Wait(Const_CancellationWaitTimeout_ms);
 
             if ((waitOk == false) && (mcErrorMsg != MCCancelWaitErrorMsg.NO_MSG))
@@ -123,7 +123,7 @@ namespace SelvaRo
 
         public static bool questionForCancellation(System.Threading.Tasks.Task actionWorker_Task, string questionStr)
         {
-            if (actionWorker_Task?.Status == TaskStatus.Running)
+            if (actionWorker_Task != null && !actionWorker_Task.IsCompleted)
             {
                 if (System.Windows.Forms.MessageBox.Show(
                         (questionStr.Length > 0) 
@@ -136,7 +136,7 @@ namespace SelvaRo
                     == System.Windows.Forms.DialogResult.Yes)
                 {
                     // we might still be running...
-                    if (actionWorker_Task?.Status == TaskStatus.Running)
+                    if (actionWorker_Task != null && !actionWorker_Task.IsCompleted)
                         callCtsCancel(MCCancellationReason.CANCELLED_BY_USER, string.Empty);
                 }
                 return true;

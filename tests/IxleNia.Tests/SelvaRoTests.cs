@@ -20,6 +20,7 @@ namespace IxleNia.Tests
             MCScalar real = Eval("a*sin(pi/2) + sqrt(16)", scalars);
             Assert.True(real.isReal());
             Assert.Equal(6.0, real.d_value, 9);
+            Assert.Equal(2.0, Eval("fmod(5, 3)", scalars).d_value, 9);
 
             MCScalar complex = Eval("z*z + a", scalars);
             Assert.True(complex.isComplex());
