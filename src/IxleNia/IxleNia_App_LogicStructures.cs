@@ -381,7 +381,7 @@ namespace IxleNia
                 if (xStyle == mvCSStyle.LOGARITHM)
                 {
                     // The logarithm is undefined for non-positive values, so this returns -1.
-                    if (xmax <= 0)
+                    if (xmax <= 0 || grid_xstart <= 0)
                     {
                         return -1;
                     };
@@ -408,7 +408,7 @@ namespace IxleNia
             {
                 if (yStyle == mvCSStyle.LOGARITHM)
                 {
-                    if (ymax <= 0)
+                    if (ymax <= 0 || grid_ystart <= 0)
                     {
                         return -1;
                     };

@@ -224,6 +224,7 @@ namespace IxleNia
                if (n.Length > MVExpression.mvMaxValidNameLength)
                {
                     rc_str += "\t- Variablenname zu lang (max: " + MVExpression.mvMaxValidNameLength.ToString() + ")!" + "\r\n";
+                    return false;
                }
                // Character rule: a letter first, then letters, digits or underscores (see
                // mvValidSymbolMatch).

@@ -356,6 +356,7 @@ namespace IxleNia
                 pt0[0] = pt1[0]; pt0[1] = pt1[1];
                 scpt0[0] = scpt1[0]; scpt0[1] = scpt1[1];
  	        }
+            penData.Dispose();
         }
 
         // Mapping:
@@ -412,6 +413,7 @@ namespace IxleNia
                     scpt0[0] = scpt1[0]; scpt0[1] = scpt1[1];
                   }
                 }
+                penData.Dispose();
             }
         }
 
@@ -420,13 +422,16 @@ namespace IxleNia
     //****************************************************************************
     public void drawLegend_ForMappings(Graphics g, List<MVSinglePlot> localPlotList)
     {
+        if (mvGraphics?.cs == null) return;
+
         if (!mvGraphics.mvSettings.legendVisible) return;
         if (mvGraphics.cs.csType != MVCoordSys.mvCSType.MAPPING) return;
 
         /* these vars. to be set any time: */
-       Pen penData, penFrame = new Pen(Color.Black, 1.0F);
-       Font currentFont = new Font("Arial", 9);
-       SolidBrush currentSolidBrush = new SolidBrush(Color.Black);
+       Pen penData;
+       using Pen penFrame = new Pen(Color.Black, 1.0F);
+       using Font currentFont = new Font("Arial", 9);
+       using SolidBrush currentSolidBrush = new SolidBrush(Color.Black);
        String legendStr;
 
 	   int yindex=0, nrOfEntriesInLegend = 0;
@@ -482,14 +487,14 @@ namespace IxleNia
         {
              g.DrawRectangle(penFrame, scptLeftUpper[0], scptLeftUpper[1], legendBoxWidth, legendBoxHeight);
         }
-       Region reg_old = g.Clip;
-       Region reg1 = new Region(new RectangleF(scptLeftUpper[0] + 1.0F, scptLeftUpper[1] + 1.0F, legendBoxWidth - 2.0F, legendBoxHeight - 2.0F));
+       using Region reg_old = g.Clip;
+       using Region reg1 = new Region(new RectangleF(scptLeftUpper[0] + 1.0F, scptLeftUpper[1] + 1.0F, legendBoxWidth - 2.0F, legendBoxHeight - 2.0F));
        g.Clip = reg1;
 
        // Kästchen innen weiß (aus-)füllen:
        g.Clear(Color.White);
 
-       Region reg2 = new Region(new RectangleF(scptLeftUpper[0] + 1.0F, scptLeftUpper[1] + 1.0F, 
+       using Region reg2 = new Region(new RectangleF(scptLeftUpper[0] + 1.0F, scptLeftUpper[1] + 1.0F, 
                                        legendBoxWidth - MVLEGEND_INNER_X_MARGIN, legendBoxHeight - MVLEGEND_INNER_Y_MARGIN));
        g.Clip = reg2;
 
@@ -520,6 +525,7 @@ namespace IxleNia
                 legendStr = "r = konst.";
 
            drawLinearInLegend(g, penData, scptLeftUpper, yindex, legendLinePieceLength, legendRowHeight);
+           penData.Dispose();
     
            drawLegendTextStringInLegend(g, scptLeftUpper, yindex,legendLinePieceLength, legendRowHeight, 
                         currentFont, currentSolidBrush, legendStr);
@@ -537,6 +543,7 @@ namespace IxleNia
                 legendStr = "phi = konst.";
 
             drawLinearInLegend(g, penData, scptLeftUpper, yindex, legendLinePieceLength, legendRowHeight);
+            penData.Dispose();
 
             drawLegendTextStringInLegend(g, scptLeftUpper, yindex, legendLinePieceLength, legendRowHeight,
                          currentFont, currentSolidBrush, legendStr);
@@ -557,9 +564,10 @@ namespace IxleNia
             if (!mvGraphics.mvSettings.legendVisible) return;
 
             /* these vars. to be set any time: */
-            Pen penData, penFrame = new Pen(Color.Black, 1.0F);
-            Font currentFont = new Font("Arial", 9);
-            SolidBrush currentSolidBrush = new SolidBrush(Color.Black);
+            Pen penData;
+            using Pen penFrame = new Pen(Color.Black, 1.0F);
+            using Font currentFont = new Font("Arial", 9);
+            using SolidBrush currentSolidBrush = new SolidBrush(Color.Black);
             String legendStr;
 
             int yindex = 0, nrOfEntriesInLegend = 0;
@@ -619,14 +627,14 @@ namespace IxleNia
             {
                 g.DrawRectangle(penFrame, scptLeftUpper[0], scptLeftUpper[1], legendBoxWidth, legendBoxHeight);
             }
-            Region reg_old = g.Clip;
-            Region reg1 = new Region(new RectangleF(scptLeftUpper[0] + 1.0F, scptLeftUpper[1] + 1.0F, legendBoxWidth - 2.0F, legendBoxHeight - 2.0F));
+            using Region reg_old = g.Clip;
+            using Region reg1 = new Region(new RectangleF(scptLeftUpper[0] + 1.0F, scptLeftUpper[1] + 1.0F, legendBoxWidth - 2.0F, legendBoxHeight - 2.0F));
             g.Clip = reg1;
 
             // Kästchen innen weiß (aus-)füllen:
             g.Clear(Color.White);
 
-            Region reg2 = new Region(new RectangleF(scptLeftUpper[0] + 1.0F, scptLeftUpper[1] + 1.0F,
+            using Region reg2 = new Region(new RectangleF(scptLeftUpper[0] + 1.0F, scptLeftUpper[1] + 1.0F,
                                             legendBoxWidth - MVLEGEND_INNER_X_MARGIN, legendBoxHeight - MVLEGEND_INNER_Y_MARGIN));
             g.Clip = reg2;
 
@@ -675,6 +683,7 @@ namespace IxleNia
                 }
                  drawLegendTextStringInLegend(g, scpt0, yindex, legendLinePieceLength, legendRowHeight,
                               currentFont, currentSolidBrush, legendStr);
+                penData.Dispose();
                 yindex++;
             }
 
@@ -688,13 +697,13 @@ namespace IxleNia
             if (mvGraphics?.cs == null) return;
 
             /* these vars. to be set any time: */
-            Pen axesPen = new Pen(Color.Black, 1.0F);
-            Pen gridPen = new Pen(Color.DarkGray, 1.0F);
+            using Pen axesPen = new Pen(Color.Black, 1.0F);
+            using Pen gridPen = new Pen(Color.DarkGray, 1.0F);
 
             gridPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
 
-            Font currentFont = new Font("Arial", 9);
-            SolidBrush currentSolidBrush = new SolidBrush(Color.Black);
+            using Font currentFont = new Font("Arial", 9);
+            using SolidBrush currentSolidBrush = new SolidBrush(Color.Black);
 
             double[] pt0 = new double[2];
             double[] pt1 = new double[2];
@@ -769,7 +778,7 @@ namespace IxleNia
                 mvTrafo.realToScreen(pt0, scpt0);
                 scpt1[0] = scpt0[0]; scpt1[1] = scpt0[1] + MVLABEL_MARKS_X_FACTOR * pBoxHeight;
                 g.DrawString(cs.labelx, currentFont, currentSolidBrush, 
-                    Math.Min(scpt1[0] - MVLABEL_MARKS_XLABELTEXT_MULTIPLIER*cs.labely.Length*currentFont.GetHeight(), 
+                    Math.Min(scpt1[0] - MVLABEL_MARKS_XLABELTEXT_MULTIPLIER*cs.labelx.Length*currentFont.GetHeight(), 
                                                              pBoxWidth - g.MeasureString(cs.labelx, currentFont).Width),
                     Math.Min(scpt1[1] + 1.0F * currentFont.GetHeight(), pBoxHeight - 1 * currentFont.GetHeight()));
             }

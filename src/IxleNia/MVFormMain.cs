@@ -505,7 +505,7 @@ namespace IxleNia
                 // as a substitute, make a copy of the model-data shared with the worker:
                 // but this hasdone before. Task is ready for a "safe continue".
                 //
-                Graphics g = pBoxMain.CreateGraphics();
+                using Graphics g = pBoxMain.CreateGraphics();
                 g.SmoothingMode = SmoothingMode.AntiAlias;
                 g.Clear(Color.White);
 
@@ -559,7 +559,7 @@ namespace IxleNia
             {
                 // Redraws only the axes at the new size. Curves come back after the next click,
                 // because their computed data has been released.
-                Graphics g = pBoxMain.CreateGraphics();
+                using Graphics g = pBoxMain.CreateGraphics();
                 g.SmoothingMode = SmoothingMode.AntiAlias;
                 g.Clear(Color.White);
 
@@ -1307,12 +1307,12 @@ namespace IxleNia
                 {
                     // binaere Datei öffnen
 
-                    fPath = openFileDialog1.FileName;
-
+                    // fPath follows only once the file's model has replaced mvModel, so Save
+                    // never writes the old model over a rejected file.
                     // The BinaryReader created next wraps this stream, and closing the reader in
                     // finally closes the file too.
                     FileStream ioFileStream
-                        = new FileStream(fPath, 
+                        = new FileStream(openFileDialog1.FileName, 
                                 FileMode.OpenOrCreate,
                                 FileAccess.Read);
 
@@ -1452,6 +1452,7 @@ namespace IxleNia
                                                 return;
                                             }
                                             mvModel = lMVModel;
+                                            fPath = openFileDialog1.FileName;
                                         }
                                         else
                                         {
@@ -1467,6 +1468,7 @@ namespace IxleNia
                                                 return;
                                             }
                                             mvModel = lMVModel;
+                                            fPath = openFileDialog1.FileName;
                                         }
                                         break;
                                     }
@@ -2094,13 +2096,13 @@ namespace IxleNia
                     // The picture box's device context is the reference for the metafile's
                     // resolution, and its ClientRectangle in pixels is the frame, so the file has
                     // the on-screen size.
-                    Graphics g = pBoxMain.CreateGraphics();
+                    using Graphics g = pBoxMain.CreateGraphics();
 
                     // handle Pictureboxgraphics in order to create the correct Image-FileFormat
                     g_handle = g.GetHdc();
                     // EmfPlusDual records GDI+ records together with plain GDI equivalents; the
                     // last argument is the metafile's description text.
-                    Image im = new Metafile(mvObj.fileName,
+                    using Image im = new Metafile(mvObj.fileName,
                                             g_handle,
                                             pBoxMain.ClientRectangle,
                                             MetafileFrameUnit.Pixel,
@@ -2108,7 +2110,7 @@ namespace IxleNia
                                             "MVGraphics_2.0");
 
                     // handle Image
-                    Graphics gIm = Graphics.FromImage(im);
+                    using Graphics gIm = Graphics.FromImage(im);
                     gIm.SmoothingMode = SmoothingMode.AntiAlias;
                     gIm.Clear(Color.White);
 
@@ -2204,18 +2206,18 @@ namespace IxleNia
                 if (mvObj.rc != MVSinglePlot.MVSinglePlotError.CANCELLED_BY_USER)
                 {
                     PictureBox localPb = pBoxMain;
-                    // The clipboard owner is passed as a 32-bit value. The form's handle is used
+                    // The clipboard owner must fit 32 bits. The form's handle is used
                     // unless NativeMethods.isCompatible32BitClipboardHandle rejects it, in which
                     // case the picture box's handle is taken.
-                    uint wHandle = (uint)this.Handle.ToInt32();
+                    IntPtr wHandle = this.Handle;
 
                     // in some cases (64-bit-windows-versions) the Handle cannot be used:
                     // overloaded code for other userviewHandleof the PictureBox intead of "this"
                     if (!NativeMethods.isCompatible32BitClipboardHandle(wHandle))
-                        wHandle = (uint)localPb.Handle.ToInt32();
+                        wHandle = localPb.Handle;
                     // The last metafile handle obtained; it reaches the clipboard only after
                     // passing the 32-bit check.
-                    uint eHandle;
+                    IntPtr eHandle;
 
                     // handle Enhanced Metafile
                     //
@@ -2259,7 +2261,7 @@ namespace IxleNia
 
                         // check Metafile-Handle
                         //
-                        eHandle = (uint)emf.GetHenhmetafile().ToInt32();
+                        eHandle = emf.GetHenhmetafile();
                         // Ends the retries as soon as the handle fits the clipboard's 32-bit form.
                         if (NativeMethods.isCompatible32BitClipboardHandle(eHandle))
                             break;
@@ -2284,7 +2286,7 @@ namespace IxleNia
                         NativeMethods.SetClipboardData(
                                         (uint)DataFormats.GetFormat(
                                                      DataFormats.EnhancedMetafile).Id,
-                                                     (UInt32)eHandle);
+                                                     eHandle);
                         NativeMethods.CloseClipboard();
                     }
                     else

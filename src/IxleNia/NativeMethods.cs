@@ -13,25 +13,25 @@ namespace IxleNia
         internal static extern IntPtr GetDC(IntPtr hwnd);
 
         /// <summary>
-        /// Handles are passed as uint, which is 32 bits wide even in a 64-bit process.
+        /// Handles are passed as IntPtr, which is 64 bits wide in a 64-bit process.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("user32.dll")]
-        internal static extern bool OpenClipboard(uint hwnd);
+        internal static extern bool OpenClipboard(IntPtr hwnd);
 
         [System.Runtime.InteropServices.DllImport("user32.dll")]
         internal static extern bool EmptyClipboard();
 
         [System.Runtime.InteropServices.DllImport("user32.dll")]
-        internal static extern uint SetClipboardData(uint uFormat, uint hHandle);
+        internal static extern IntPtr SetClipboardData(uint uFormat, IntPtr hHandle);
 
         [System.Runtime.InteropServices.DllImport("user32.dll")]
         internal static extern bool CloseClipboard();
 
-        public static bool isCompatible32BitClipboardHandle(uint hwnd)
+        public static bool isCompatible32BitClipboardHandle(IntPtr hwnd)
         {
             // Strict less-than: 2147483647 (int.MaxValue) itself is rejected, so only 0 through
             // 2147483646 pass.
-            return hwnd < 2147483647u;
+            return (ulong)hwnd.ToInt64() < 2147483647u;
         }
     }
 

@@ -127,6 +127,12 @@ namespace IxleNia.Tests
                 Assert.Equal(MVCoordSys.mvCSType.PLOT, opened.mvGraphics.cs.csType);
                 Assert.Equal(saved, ModelFileTests.Bytes(opened));
 
+                // a file that is refused leaves the model and the path that Speichern writes to
+                File.WriteAllBytes(path2, BitConverter.GetBytes(12345));
+                Assert.Contains("Unbekanntes Datenelement", AnsweringMessageBoxes(() => Open(form, "openToolStripMenuItem_Click", path2), DialogResult.OK).Single());
+                Assert.Same(opened, Model(form));
+                Assert.Equal(path, Field(form, "fPath"));
+
                 // a second file with one more function is merged by Laden; Speichern writes to the known path
                 opened.mvSinglePlotList.RemoveRange(1, 2);
                 var g = new MVFctDefinition("g") { variable = "x", steps = 1 };
@@ -215,7 +221,8 @@ namespace IxleNia.Tests
             MVFormMain form = ShownMainWindow();
             try
             {
-                Assert.Contains("Fehler beim Kopieren", AnsweringMessageBoxes(() => Click(form, "editCopyEmfMenuItem_Click_Start"), DialogResult.OK).Single());
+                // Mono's metafile handle is a 64-bit pointer, so no attempt yields one that fits 32 bits
+                Assert.Contains("Datenfehler beim Transfer", AnsweringMessageBoxes(() => Click(form, "editCopyEmfMenuItem_Click_Start"), DialogResult.OK).Single());
             }
             finally { form.Close(); }
         }
