@@ -355,8 +355,9 @@ namespace IxleNia_Version1
 					comboBoxVStyle.Enabled = true;
 					textBoxVWidth.Enabled = true;
 				
-					// The V group reuses the U index variables. They still hold the U results at
-					// this point, and are overwritten only where a V entry matches.
+					// The V group reuses the U index variables, reset first so that a V value that
+					// matches no entry leaves its combo unselected.
+					uColor = uStyle = uCurve = -1;
 					comboBoxVColor.Items.Clear ();
 					for (int i = 0; i < colors.Length; ++i)
 					{
@@ -526,17 +527,17 @@ namespace IxleNia_Version1
 				// The caller's lists are emptied and refilled with the edited copies. The caller
 				// sees the new objects through its own list references, and the old element
 				// objects are dropped.
-				pOrgFctList.Clear ();
+				pOrgFctList?.Clear ();
 				foreach (MVFctDefinition elem in localDlgFctList)
-					pOrgFctList.Add (elem);
+					pOrgFctList?.Add (elem);
 			
-				pOrgDsList.Clear ();
+				pOrgDsList?.Clear ();
 				foreach (MVDatasetDefinition elem in localDlgDsList)
-					pOrgDsList.Add (elem);
+					pOrgDsList?.Add (elem);
 			
-				pOrgMapList.Clear ();
+				pOrgMapList?.Clear ();
 				foreach (MVMapDefinition elem in localDlgMapList)
-					pOrgMapList.Add (elem);
+					pOrgMapList?.Add (elem);
 			
 				localDlgFctList.Clear ();
 				localDlgDsList.Clear ();

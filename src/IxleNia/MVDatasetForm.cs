@@ -140,8 +140,10 @@ namespace IxleNia_Version1
           {
                try
                {
-                    // The selection can be null, for example right after the selected item was
-                    // deleted. The empty string then finds no entry.
+                    // The selection is null right after the selected item was deleted; there is
+                    // nothing to show then.
+                    if (this.comboBoxName.SelectedItem == null)
+                         return;
                     string selected = this.comboBoxName.SelectedItem?.ToString() ?? string.Empty;
 
                     // Case-sensitive, culture-aware name comparison. If several entries share a
@@ -282,10 +284,10 @@ namespace IxleNia_Version1
                try
                {
                     // zurückgeben der geänderten/aktualisierten Liste
-                    pOrgDsList.Clear();
+                    pOrgDsList?.Clear();
                     foreach (MVDatasetDefinition lItem in localDlgDatasetList)
                     {
-                         pOrgDsList.Add(lItem);
+                         pOrgDsList?.Add(lItem);
                     }
                     // Clears only the working list. The entries stay referenced by the caller's
                     // list.

@@ -414,6 +414,7 @@ namespace IxleNia
 				comboBoxVStyle.Enabled = true;
 				textBoxVWidth.Enabled = true;
 
+				iColor = iStyle = iCurve = -1;
 				comboBoxVColor.Items.Clear();
 				for (iCount = 0; iCount < colors.Length; iCount++)
 				{
@@ -592,9 +593,9 @@ namespace IxleNia
       {
         // The caller's list is refilled in place with the copies. Its former plot objects are
         // therefore replaced by new ones, even when Set was never pressed.
-        pOrgPlotList.Clear();
+        pOrgPlotList?.Clear();
         foreach (MVSinglePlot msp in localPlotList)
-          pOrgPlotList.Add(msp);
+          pOrgPlotList?.Add(msp);
 
         // Only the local list's references are removed; the copies now live on in the caller's
         // list.

@@ -289,10 +289,10 @@ namespace IxleNia {
             if(im.steps < im.gridSteps) {
                 rc_Str += "\t- " + imText + "steps kleiner als grid-steps!\r\n";
             }
-            // The same non-negative rule is applied to the phi bounds as well.
+            // The phi bounds must lie within MV_PHI_MIN and MV_PHI_MAX (±15π).
             if(mvMapDef.notation == MVMapDefinition.mvMapNotation.POLAR) {
-                if((im.min < 0) || (im.max < 0)) {
-                    rc_Str += "\t- " + imText + "polare Notation und min- oder max-Wert < 0!\r\n";
+                if((im.min < MV_PHI_MIN) || (im.max > MV_PHI_MAX)) {
+                    rc_Str += "\t- " + imText + "polare Notation und min- oder max-Wert außerhalb [-15 pi , 15 pi]!\r\n";
                 }
             }
 

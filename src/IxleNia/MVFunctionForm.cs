@@ -150,8 +150,9 @@ namespace IxleNia_Version1
         {
             try
             {
-                // SelectedItem can be null after a deletion, so the comparison falls back to an
-                // empty string. That finds no entry and shows the not-found message.
+                // SelectedItem is null after a deletion; there is nothing to show then.
+                if (comboBoxFctName.SelectedItem == null)
+                    return;
                 var selText = comboBoxFctName.SelectedItem?.ToString() ?? string.Empty;
                 var tmpDef =
                     localDlgFctList.Find(x => string.Compare(x.name, selText) == 0);
@@ -184,8 +185,8 @@ namespace IxleNia_Version1
                 fctList.Add(mvFctDef);
                 // The calculator gets a one-element list that is built only for this call, so it
                 // never touches the dialog's own list.
-                MVCalculatorForm mvCalculatorForm = new MVCalculatorForm(this, pOrgModel, fctList, null);
-                mvCalculatorForm.ShowDialog();
+                using (MVCalculatorForm mvCalculatorForm = new MVCalculatorForm(this, pOrgModel, fctList, null))
+                    mvCalculatorForm.ShowDialog();
                 fctList.Clear();
                 fctList = null;
             }
@@ -285,10 +286,10 @@ namespace IxleNia_Version1
                 // The caller's list is emptied and refilled in place, so every holder of this list
                 // reference sees the new content. The copies made in the constructor become the
                 // caller's entries from here on.
-                pOrgFctList.Clear();
+                pOrgFctList?.Clear();
 
                 foreach (MVFctDefinition mvFctDef in localDlgFctList)
-                    pOrgFctList.Add(mvFctDef);
+                    pOrgFctList?.Add(mvFctDef);
                 localDlgFctList.Clear();
                 // DialogResult is set to OK only when something was added, changed or deleted.
                 // Pressing OK without edits still writes the list back, but the caller sees a

@@ -324,22 +324,22 @@ namespace IxleNia_Version1
 
                 // The caller's lists are refilled in place with the copies, so the caller's
                 // references to the list objects stay valid and see the edited items.
-                pOrgFctList.Clear();
+                pOrgFctList?.Clear();
                 foreach (MVFctDefinition tempFct in this.localDlgFctList)
                 {
-                    pOrgFctList.Add(tempFct);
+                    pOrgFctList?.Add(tempFct);
                 }
 
-                pOrgDsList.Clear();
+                pOrgDsList?.Clear();
                 foreach (MVDatasetDefinition tempDs in this.localDlgDsList)
                 {
-                    pOrgDsList.Add(tempDs);
+                    pOrgDsList?.Add(tempDs);
                 }
 
-                pOrgMapList.Clear();
+                pOrgMapList?.Clear();
                 foreach (MVMapDefinition tempMap in this.localDlgMapList)
                 {
-                    pOrgMapList.Add(tempMap);
+                    pOrgMapList?.Add(tempMap);
                 }
 
                 // The local lists are emptied after the copies are handed over, so the dialog

@@ -256,11 +256,11 @@ namespace IxleNia_Version1
 				rc_Str											+= "\t- " + imStr + "steps kleiner als grid-steps!\r\n";
 			}
 			
-			// In polar notation the second pair is phi, and this check also rejects negative
-			// angles. MV_PHI_MIN and MV_PHI_MAX (±15π) are not applied here.
+			// In polar notation the second pair is phi, which must lie within MV_PHI_MIN and
+			// MV_PHI_MAX (±15π).
 			if (mvMapDef.notation == MVMapDefinition.mvMapNotation.POLAR) {
-				if (im.min < 0.0 || im.max < 0.0) {
-					rc_Str										+= "\t- " + imStr +"polare Notation und min- oder max-Wert < 0!\r\n";
+				if (im.min < MV_PHI_MIN || im.max > MV_PHI_MAX) {
+					rc_Str										+= "\t- " + imStr +"polare Notation und min- oder max-Wert außerhalb [-15 pi , 15 pi]!\r\n";
 				}
 			}
 			
@@ -290,6 +290,10 @@ namespace IxleNia_Version1
 		void ComboBoxMapNameSelectedIndexChanged(object sender, EventArgs e)
 		{
 			try {
+				// The selection is null right after the selected item was deleted.
+				if (comboBoxMapName.SelectedItem == null) {
+					return;
+				}
 				string	vs								= comboBoxMapName.SelectedItem != null ? comboBoxMapName.SelectedItem.ToString() : string.Empty;
 				// Names are matched with an exact, case-sensitive comparison, the same rule the
 				// add handler uses to choose between replace and append.
@@ -396,8 +400,8 @@ namespace IxleNia_Version1
 				
 				// The calculator gets a one-entry list built from the current fields, not the
 				// stored map, so unsaved edits are evaluated.
-				MVCalculatorForm dlg									= new MVCalculatorForm(this, pOrgModel, null, mvML);
-				dlg.ShowDialog();
+				using (MVCalculatorForm dlg								= new MVCalculatorForm(this, pOrgModel, null, mvML))
+					dlg.ShowDialog();
 
 				mvML.Clear();
 				mvML										= null;

@@ -259,10 +259,10 @@ namespace IxleNia
 
                 // The caller's list object is refilled in place, so every holder of that reference
                 // sees the edited copies, in their original order.
-                pOrgPlotList.Clear();
+                pOrgPlotList?.Clear();
                 foreach (MVSinglePlot plot in localPlotList)
                 {
-                    pOrgPlotList.Add(plot);
+                    pOrgPlotList?.Add(plot);
                 }
 
                 // Only this dialog's references are cleared; the plot objects now live in the

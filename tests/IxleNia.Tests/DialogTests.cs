@@ -123,9 +123,11 @@ namespace IxleNia.Tests
                 Type(dialog, "comboBoxName", notation); Type(dialog, "textBoxMap", "z*z"); Type(dialog, "textBoxVariable", "z");
                 Check(dialog, notation);
                 Type(dialog, "textBoxReMin", "0.5"); Type(dialog, "textBoxReMax", "1"); Type(dialog, "textBoxReSteps", "10"); Type(dialog, "textBoxReGridSteps", "2");
-                Type(dialog, "textBoxImMin", "0"); Type(dialog, "textBoxImMax", "1"); Type(dialog, "textBoxImSteps", "10"); Type(dialog, "textBoxImGridSteps", "3");
+                Type(dialog, "textBoxImMin", "-1"); Type(dialog, "textBoxImMax", "1"); Type(dialog, "textBoxImSteps", "10"); Type(dialog, "textBoxImGridSteps", "3");
                 Click(dialog, "buttonAdd_Click");
             }
+            Type(dialog, "comboBoxName", "p"); Type(dialog, "textBoxImMax", "50");             // beyond 15 pi
+            Assert.Contains("phi=konst.", AnsweringMessageBoxes(() => Click(dialog, "buttonAdd_Click"), DialogResult.OK).Single());
             Click(dialog, "buttonOk_Click");
 
             var maps = model.mvSinglePlotList.Cast<MVMapDefinition>().ToList();
@@ -160,6 +162,7 @@ namespace IxleNia.Tests
             MVModel model = new MVModel();
             model.mvSinglePlotList.Add(new MVFctDefinition("f"));
             model.mvSinglePlotList.Add(new MVMapDefinition("m"));
+            ((MVMapDefinition)model.mvSinglePlotList[1]).mvPenVConst.color = "Pink";     // in no list of the dialog
             var dialog = new MVFormAppearance(null, model.mvSinglePlotList);
             var name = (ComboBox)Field(dialog, "comboBoxName");
 
@@ -168,6 +171,7 @@ namespace IxleNia.Tests
             Type(dialog, "textBoxUWidth", "2.5");
             Click(dialog, "buttonSet_Click");
             name.SelectedItem = "m";
+            Assert.Equal(-1, ((ComboBox)Field(dialog, "comboBoxVColor")).SelectedIndex);
             ((ComboBox)Field(dialog, "comboBoxVColor")).SelectedItem = "Red";
             Click(dialog, "buttonSet_Click");
             Click(dialog, "buttonOk_Click");
