@@ -747,7 +747,7 @@ namespace IxleNia
             // Warehouse Userclass has no bliss of locks to be used in calculationActionWorker();
             // therefore it is not permittable to use the original userclass objects 
             // e.g. plots during the calculation; for that purpose a local list is created
-            // that contains (shallow) copies of the Userclass objects that survive (somehow staticly)
+            // that contains copies of the Userclass objects that survive (somehow staticly)
 
             foreach (MVSinglePlot mvPlot in mvModel.mvSinglePlotList)
             {
@@ -776,7 +776,7 @@ namespace IxleNia
                 // enter into the local list
                 //
                 if (mvPlot.visible == true)
-                    lmvPlotList.Add(mvPlot);
+                    lmvPlotList.Add(mvPlot.getCopy());
             }
         }
         #endregion // void createLocalPlotList(MVCalculationObjPassed mvObj)

@@ -264,6 +264,7 @@ namespace IxleNia.Tests
             {
                 MVModel model = ModelFileTests.ModelWithEveryKind();     // PLOT chosen
                 model.mvSinglePlotList.Add(new MVFctDefinition("hidden") { variable = "x", steps = 3, visible = false });
+                model.mvGraphics.mvSettings.legendVisible = true;
                 SetField(form, "mvModel", model);
                 Type objType = typeof(MVFormMain).GetNestedType("MVCalculationObjPassed", BindingFlags.NonPublic);
                 var obj = (MVFormGraphics.MVCalculationObjPassed_Base)Activator.CreateInstance(objType, model,
@@ -276,6 +277,10 @@ namespace IxleNia.Tests
                 Assert.True(obj.mvPlotList[0].hasDrawableData);
                 Assert.False(obj.mvPlotList[1].hasDrawableData);
                 Assert.Contains("FILE_DOES_NOT_EXIST", obj.excStr);
+
+                // the legend draws "$y" as H(w); the model keeps "$y", so a new variable is named next time
+                AnsweringMessageBoxes(() => Call(form, "pBoxMain_PaintOnClick_Continued", obj), DialogResult.OK);
+                Assert.Equal("$y", model.mvSinglePlotList[0].mvLegend.text);
             }
             finally
             {
