@@ -144,7 +144,7 @@ namespace IxleNia_Version1
                     // nothing to show then.
                     if (this.comboBoxName.SelectedItem == null)
                          return;
-                    string selected = this.comboBoxName.SelectedItem?.ToString() ?? string.Empty;
+                    string selected = this.comboBoxName.SelectedItem.ToString();
 
                     // Case-sensitive, culture-aware name comparison. If several entries share a
                     // name, the first one wins.

@@ -153,7 +153,7 @@ namespace IxleNia_Version1
                 // SelectedItem is null after a deletion; there is nothing to show then.
                 if (comboBoxFctName.SelectedItem == null)
                     return;
-                var selText = comboBoxFctName.SelectedItem?.ToString() ?? string.Empty;
+                var selText = comboBoxFctName.SelectedItem.ToString();
                 var tmpDef =
                     localDlgFctList.Find(x => string.Compare(x.name, selText) == 0);
                 if (tmpDef != null)

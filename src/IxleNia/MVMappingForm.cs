@@ -294,7 +294,7 @@ namespace IxleNia_Version1
 				if (comboBoxMapName.SelectedItem == null) {
 					return;
 				}
-				string	vs								= comboBoxMapName.SelectedItem != null ? comboBoxMapName.SelectedItem.ToString() : string.Empty;
+				string	vs								= comboBoxMapName.SelectedItem.ToString();
 				// Names are matched with an exact, case-sensitive comparison, the same rule the
 				// add handler uses to choose between replace and append.
 				MVMapDefinition mvMapDef				= localDlgMapList.Find(x => string.Compare(x.name, vs) == 0);
