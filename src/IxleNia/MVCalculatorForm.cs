@@ -337,8 +337,8 @@ namespace IxleNia_Version1
                                             "Fehler");
                         return;
                     }
-                    // Only the real path checks the variable against the constant list; on false
-                    // rc_Str is not shown.
+                    // The variable is checked against the constant list, here and in the map path;
+                    // on false rc_Str is not shown.
                     bFlag = pOrgModel.checkVariableInConstantList(mvFctDef.variable, out rc_Str);
                     if (!bFlag)
                     {
@@ -375,6 +375,15 @@ namespace IxleNia_Version1
                     {
                         System.Windows.Forms.MessageBox.Show("Bitte prüfen Sie Ihre Eingaben!\nMathematischer Ausdruck oder Variable ist nicht gültig.\r\n" + rc_Str,
                                             "Fehler");
+                        return;
+                    }
+                    bFlag = pOrgModel.checkVariableInConstantList(mvMapDef.variable, out rc_Str);
+                    if (!bFlag)
+                    {
+                        _ = MessageBox.Show("Die Variable [" + mvMapDef.variable + "] ist bereits als Konstante definiert!\r\n\r\n" +
+                                            "Die Abbildung kann mit dieser angegebenen Variablen nicht berechnet werden. " +
+                                            "In der Grafik-Ansicht würde diese Funktion bzw. Abbildung so nicht gezeichnet werden können!",
+                                            "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
                     bFlag = MVCalculator.resetTo(mvMapDef, pOrgModel.mvConstList);

@@ -610,7 +610,7 @@ namespace IxleNia
             {
                 outMsg = outMsg + "\r\n" + msgPast;
             }
-            MessageBox.Show(outMsg, "Exception!", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+            MessageBox.Show(outMsg, "Exception!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         public static void setDataGridsHeaderStyles(DataGridView dataGridView)
