@@ -631,15 +631,15 @@ namespace SelvaRo {
         public static string deBraceExpression(string partStr)
         {
             if (partStr.Length > 2 && partStr[0] == '(' && partStr[partStr.Length - 1] == ')') {
-                string substr = determineInnerRoundBrackets2(partStr, out int cs);
-                if (substr.Length + 2 * cs == partStr.Length) {
+                string substr = determineInnerRoundBracketsAndCount(partStr, out int nrOfBrackets);
+                if (substr.Length + 2 * nrOfBrackets == partStr.Length) {
                     return (substr);
                 }
             }
             return (partStr);
         }
 
-        public static string determineInnerRoundBrackets2(string str, out int cs)
+        public static string determineInnerRoundBracketsAndCount(string str, out int nrOfBrackets)
         {
             // Hodschemodsche-Klammerung-überprüfung ...
             // Hier müssen mehrere Möglichkeiten beachtet werden:
@@ -648,11 +648,11 @@ namespace SelvaRo {
             // Es ist noch weiter zu beachten, dass folgende Syntatik ebenfalls gültig sein soll:
             //      (1+x),   ((a/(b*cc))) und  sum(ab,cdef)
 
-            // Size of leading opening braces are checked and assigned to the return parameter cs.
-            cs = 1;
+            // Size of leading opening braces are checked and assigned to the return parameter nrOfBrackets.
+            nrOfBrackets = 1;
             if (str != null && str.Length > 2 && str[0] == '(') {
-                while (str.Length > cs && str[cs] == '(') {
-                    cs++;
+                while (str.Length > nrOfBrackets && str[nrOfBrackets] == '(') {
+                    nrOfBrackets++;
                 }
             }
             else {
@@ -660,35 +660,35 @@ namespace SelvaRo {
             }
 
             int i;
-            int brb = cs;
-            for (i = cs; i < str.Length; i++) {
+            int openBrackets = nrOfBrackets;
+            for (i = nrOfBrackets; i < str.Length; i++) {
                 if (str[i] == '(') {
-                    brb++;
+                    openBrackets++;
                 }
                 if (str[i] == ')') {
-                    int cr = 1;
-                    while (str.Length > i + cr && str[i + cr] == ')') {
-                        cr++;
+                    int closingBrackets = 1;
+                    while (str.Length > i + closingBrackets && str[i + closingBrackets] == ')') {
+                        closingBrackets++;
                     }
-                    brb -= cr;
-                    i += cr;
+                    openBrackets -= closingBrackets;
+                    i += closingBrackets;
 
                     // Ausdruck ist drin, die ersten und letzten runden Klammern können geschnitten werden...
-                    if (brb == 0 && cr >= cs) {
-                        return str.Substring(cs, i - 2 * cs);
+                    if (openBrackets == 0 && closingBrackets >= nrOfBrackets) {
+                        return str.Substring(nrOfBrackets, i - 2 * nrOfBrackets);
                     }
-                    else if (brb <= 0) {
-                        throw new Exception("In [" + limitedOnEPSL(str, ErrorPartStringLength) + "] sind [" + (cr - cs).ToString() + "] bzw. ["
-                            + (-brb).ToString() + "] unerwartet geschlossene Klammern aufgetreten!\r\n" + "Position ["
-                            + i.ToString() + "] bis [" + (i + cr).ToString() + "]");
+                    else if (openBrackets <= 0) {
+                        throw new Exception("In [" + limitedOnEPSL(str, ErrorPartStringLength) + "] sind [" + (closingBrackets - nrOfBrackets).ToString() + "] bzw. ["
+                            + (-openBrackets).ToString() + "] unerwartet geschlossene Klammern aufgetreten!\r\n" + "Position ["
+                            + i.ToString() + "] bis [" + (i + closingBrackets).ToString() + "]");
                     }
                     i--;    // inkrementiert wieder im Schleifendurchlauf!
-                    if (brb < cs)
-                        cs = brb;
+                    if (openBrackets < nrOfBrackets)
+                        nrOfBrackets = openBrackets;
                 }
             }
             throw new Exception("Fehler beim Bestimmen des geklammerten Ausdrucks [" + limitedOnEPSL(str, ErrorPartStringLength) + "]. Es blieben ["
-                + brb.ToString() + "] Klammern ungeschlossen!");
+                + openBrackets.ToString() + "] Klammern ungeschlossen!");
         }
 
         public static string determineInnerRoundBrackets(string str)
@@ -696,16 +696,16 @@ namespace SelvaRo {
             if (str == null || str.Length <= 2) return (null);
             if (str[0] != '(') return (null);
 
-            int k, bC = 1;
+            int k, bracketCount = 1;
 
             for (k = 1; k < str.Length; k++) {
                 if (str[k] == '(') {
-                    bC++;
+                    bracketCount++;
                 }
                 else if (str[k] == ')') {
-                    bC--;
+                    bracketCount--;
                 }
-                if (bC == 0) {
+                if (bracketCount == 0) {
                     if (k > 1)
                         return (str.Substring(1, k - 1));
                     else
@@ -719,16 +719,16 @@ namespace SelvaRo {
         {
             if (str[0] != '[') return (null);
 
-            int k, bC = 1;
+            int k, bracketCount = 1;
 
             for (k = 1; k < str.Length; k++) {
                 if (str[k] == '[') {
-                    bC++;
+                    bracketCount++;
                 }
                 else if (str[k] == ']') {
-                    bC--;
+                    bracketCount--;
                 }
-                if (bC == 0) {
+                if (bracketCount == 0) {
                     if (k > 1)
                         return (str.Substring(1, k - 1));
                     else
@@ -1096,7 +1096,7 @@ namespace SelvaRo {
 
         protected static readonly IFormatProvider culture_En_US_provider = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
-        protected static int userSymListSearchThreshold = 60;
+        protected static int userSymListSearchThreshold = Const_UserSymListSearchThreshold;
 
         private static readonly string[] mcExclusiveFunctions = new string[] { "Int" };
 

@@ -22,14 +22,14 @@ namespace SelvaRo
 
 
 
-        /// <summary
+        /// <summary>
         /// MCExpressionEval() :  new MCExpression-Instanz ist im Startzustand, wie nach Default-Constructor
         /// MCExpressionEval(MCExpression mcExpr) : new MCExpression-Instanz wird mit den Zeichenketten von MCExpression mcExpr initialisiert
         /// MCExpressionEval(System.Collections.Generic.List<MCSymTab> list) : wird vom Zielsymaboltable der aufrufenden Instanz des MCModel gerufen, so dass die new Instanz die Symboldefinitionen schon enthält
         ///                                                                    list enthält MCSymtabs
         /// MCExpressionEval(System.Collections.Generic.List<MCScalar> pOSL) : wird vom Indefinites-Referenz-Array der aufrufenden Instanz des MCModel gerufen, so dass die new Instanz die Symboldefinitionen schon enthält
         ///                                                                    pOSL enthält MCScalars
-        /// </summary >
+        /// </summary>
         public MCExpressionEval() : base()
         {
         }
@@ -45,11 +45,11 @@ namespace SelvaRo
 
 
 
-        /// <summary
+        /// <summary>
         /// eval(str) : verwendet nach eigener Initialisierung mittels list die list, um den Ausdruck str auszuwerten/ zu berechnen
         ///             eval sollte nicht mehrfach direkt hintereinander von ein und derselben MCExpressionEval-Instanz aus aufgerufen werden. Bei Bedarf
         ///             das Array list mittels MCExpressionEval-Constructor oder selbständig und KONSISTENT metzhodenaufruf-übergreifend aktualisieren und von außen übergeben
-        /// </ summary >
+        /// </summary>
         public MCSymTab eval(string str, int level = 0)
         {
             MCTask.throwIfCancellationRequested();
@@ -61,7 +61,7 @@ namespace SelvaRo
 
             if ( (str == null) || (str.Length==0) )
             {
-                throw new System.Exception("Berechnung soll auf leeren oder null-String str=[" + MCExpression.limitedOnEPSL(str,64) + "] angewendet werden!");
+                throw new System.Exception("Berechnung soll auf leeren oder null-String str=[" + MCExpression.limitedOnEPSL(str, ErrorPartStringLength) + "] angewendet werden!");
             }
 
             MCSymTab curResult = new MCSymTab();
@@ -69,16 +69,16 @@ namespace SelvaRo
             
             if (m.Success && (m.Index==0))   // Ziffer/ Zahl oder Symbol am Anfang von str gefunden
             {
-                MCSymTab SE1 = symLook(m.Value);
-                if (SE1 != null)                                // Symbol m.Value wurde unter SymbolTable[hinterlegt : eigenes Symbol
+                MCSymTab symEntry = symLook(m.Value);
+                if (symEntry != null)                                // Symbol m.Value wurde unter SymbolTable[hinterlegt : eigenes Symbol
                 {
-                    switch(SE1.id)
+                    switch(symEntry.id)
                     {
                         #region Case-Scalar
                         case MCSymTab.MCExprId.MCScalar:
                         {
                             curResult.id = MCSymTab.MCExprId.MCScalar;
-                            curResult.mcScalar = SE1.mcScalar.getCopy();        // wichtig: mcExpr[i] muss als identisch mit diesem mcAddResult ausgewiesen werden, damit wird evtl. noch bei einer evaluierung auftretendes Copy-Symbol verhindert
+                            curResult.mcScalar = symEntry.mcScalar.getCopy();        // wichtig: mcExpr[i] muss als identisch mit diesem mcAddResult ausgewiesen werden, damit wird evtl. noch bei einer evaluierung auftretendes Copy-Symbol verhindert
                             curResult.name = m.Value;
 
                             break;
@@ -94,9 +94,9 @@ namespace SelvaRo
                             // 4.) in curResult eintragen
                             string strArg;
                             string compStr;
-                            strArg = MCExpression.getFirstFctArg( SE1, str.Substring(m.Index+m.Length), out compStr );
+                            strArg = MCExpression.getFirstFctArg( symEntry, str.Substring(m.Index+m.Length), out compStr );
 
-                            if (SE1.mcTrigFunction == MCSymTab.MCTrigFct.MCValue)
+                            if (symEntry.mcTrigFunction == MCSymTab.MCTrigFct.MCValue)
                             {
                                 curResult = eval(compStr, level + 1);
                                 curResult.name = m.Value + "(" + strArg + ")";
@@ -108,28 +108,28 @@ namespace SelvaRo
                                 curResult.name = m.Value + "(" + strArg + ")";
                                 if (argStructure.isScalar())
                                 {
-                                    if (SE1.mcTrigFunction == MCSymTab.MCTrigFct.MCabs)        // nur synthetische Funktion, die nicht von Complex.xyz unterstützt wird
+                                    if (symEntry.mcTrigFunction == MCSymTab.MCTrigFct.MCabs)        // nur synthetische Funktion, die nicht von Complex.xyz unterstützt wird
                                     {
                                         curResult.id = MCSymTab.MCExprId.MCScalar;
                                         curResult.mcScalar = new MCScalar(m.Value + "(" + strArg + ")", MCScalar.abs(argStructure.mcScalar), MCScalar.MCScalarType.INTERMEDIATE);
                                         break;
                                     }
                                     else
-                                    if (SE1.mcTrigFunction == MCSymTab.MCTrigFct.MCarg)        // nur synthetische Funktion, die nicht von Complex.xyz unterstützt wird
+                                    if (symEntry.mcTrigFunction == MCSymTab.MCTrigFct.MCarg)        // nur synthetische Funktion, die nicht von Complex.xyz unterstützt wird
                                     {
                                         curResult.id = MCSymTab.MCExprId.MCScalar;
                                         curResult.mcScalar = new MCScalar(m.Value + "(" + strArg + ")", MCScalar.arg(argStructure.mcScalar), MCScalar.MCScalarType.INTERMEDIATE);
                                         break;
                                     }
                                     else
-                                    if (SE1.mcTrigFunction == MCSymTab.MCTrigFct.MCIm)        // nur synthetische Funktion, die nicht von Complex.xyz unterstützt wird
+                                    if (symEntry.mcTrigFunction == MCSymTab.MCTrigFct.MCIm)        // nur synthetische Funktion, die nicht von Complex.xyz unterstützt wird
                                     {
                                         curResult.id = MCSymTab.MCExprId.MCScalar;
                                         curResult.mcScalar = new MCScalar(m.Value + "(" + strArg + ")", MCScalar.Im(argStructure.mcScalar), MCScalar.MCScalarType.INTERMEDIATE);
                                         break;
                                     }
                                     else
-                                    if (SE1.mcTrigFunction == MCSymTab.MCTrigFct.MCRe)        // nur synthetische Funktion, die nicht von Complex.xyz unterstützt wird
+                                    if (symEntry.mcTrigFunction == MCSymTab.MCTrigFct.MCRe)        // nur synthetische Funktion, die nicht von Complex.xyz unterstützt wird
                                     {
                                         curResult.id = MCSymTab.MCExprId.MCScalar;
                                         curResult.mcScalar = new MCScalar(m.Value + "(" + strArg + ")", MCScalar.Re(argStructure.mcScalar), MCScalar.MCScalarType.INTERMEDIATE);
@@ -138,50 +138,50 @@ namespace SelvaRo
                                     else
                                     if (argStructure.mcScalar.valueType == MCScalar.MCScalarValueType.REAL)
                                     {
-                                        if (SE1.mcTrigFunction == MCSymTab.MCTrigFct.MCconj)   // Achtung Sonderfall, wenn Argument reell
+                                        if (symEntry.mcTrigFunction == MCSymTab.MCTrigFct.MCconj)   // Achtung Sonderfall, wenn Argument reell
                                         {
                                             curResult.id = MCSymTab.MCExprId.MCScalar;
                                             curResult.mcScalar = new MCScalar(m.Value + "(" + strArg + ")", argStructure.mcScalar.d_value, MCScalar.MCScalarType.INTERMEDIATE);
                                             break;
                                         }
                                         else
-                                        if ((SE1.mcTrigFunction == MCSymTab.MCTrigFct.MCsqrt) && (argStructure.mcScalar.d_value < 0))
+                                        if ((symEntry.mcTrigFunction == MCSymTab.MCTrigFct.MCsqrt) && (argStructure.mcScalar.d_value < 0))
                                         {
                                             curResult.id = MCSymTab.MCExprId.MCScalar;
-                                            curResult.mcScalar = new MCScalar(m.Value + "(" + strArg + ")", SE1.funcC1_ptr(argStructure.mcScalar.d_value), MCScalar.MCScalarType.INTERMEDIATE);
+                                            curResult.mcScalar = new MCScalar(m.Value + "(" + strArg + ")", symEntry.funcC1_ptr(argStructure.mcScalar.d_value), MCScalar.MCScalarType.INTERMEDIATE);
                                             break;
                                         }
                                         else
-                                        if (SE1.isLogFunction() && (argStructure.mcScalar.d_value < 0))  // Sonderfall für reelle Argumente mit x<0 (Komplex berechnen)
+                                        if (symEntry.isLogFunction() && (argStructure.mcScalar.d_value < 0))  // Sonderfall für reelle Argumente mit x<0 (Komplex berechnen)
                                         {
                                             curResult.id = MCSymTab.MCExprId.MCScalar;
-                                            curResult.mcScalar = new MCScalar(m.Value + "(" + strArg + ")", SE1.funcC1_ptr(argStructure.mcScalar.d_value), MCScalar.MCScalarType.INTERMEDIATE);
+                                            curResult.mcScalar = new MCScalar(m.Value + "(" + strArg + ")", symEntry.funcC1_ptr(argStructure.mcScalar.d_value), MCScalar.MCScalarType.INTERMEDIATE);
                                             break;
                                         }
                                         else
-                                        if (SE1.func1_ptr != null)
+                                        if (symEntry.func1_ptr != null)
                                         {
                                             curResult.id = MCSymTab.MCExprId.MCScalar;
-                                            curResult.mcScalar = new MCScalar(m.Value + "(" + strArg + ")", SE1.func1_ptr(argStructure.mcScalar.d_value), MCScalar.MCScalarType.INTERMEDIATE);
+                                            curResult.mcScalar = new MCScalar(m.Value + "(" + strArg + ")", symEntry.func1_ptr(argStructure.mcScalar.d_value), MCScalar.MCScalarType.INTERMEDIATE);
                                             break;
                                         }
                                         else
                                         {
-                                            throw new System.Exception("Fehler bei Auswertung der Skalarfunktion " + m.Value + "() mit reellem Parameter:\r\n" + MCExpression.limitedOnEPSL(curResult.name, 64) + "\nrc = [ ERROR_UNKNOWN_METHOD ]");
+                                            throw new System.Exception("Fehler bei Auswertung der Skalarfunktion " + m.Value + "() mit reellem Parameter:\r\n" + MCExpression.limitedOnEPSL(curResult.name, ErrorPartStringLength) + "\nrc = [ ERROR_UNKNOWN_METHOD ]");
                                         }
 
                                     }
                                     else // Argument ist komplex
                                     {
-                                        if (SE1.funcC1_ptr != null)
+                                        if (symEntry.funcC1_ptr != null)
                                         {
                                             curResult.id = MCSymTab.MCExprId.MCScalar;
-                                            curResult.mcScalar = new MCScalar(m.Value + "(" + strArg + ")", SE1.funcC1_ptr(argStructure.mcScalar.z_value), MCScalar.MCScalarType.INTERMEDIATE);
+                                            curResult.mcScalar = new MCScalar(m.Value + "(" + strArg + ")", symEntry.funcC1_ptr(argStructure.mcScalar.z_value), MCScalar.MCScalarType.INTERMEDIATE);
                                             break;
                                         }
                                         else
                                         {
-                                            throw new System.Exception("Fehler bei Auswertung der Skalarfunktion " + m.Value + "() mit komplexem Parameter:\r\n" + MCExpression.limitedOnEPSL(curResult.name, 64) + "\nrc = [ ERROR_UNKNOWN_METHOD ]");
+                                            throw new System.Exception("Fehler bei Auswertung der Skalarfunktion " + m.Value + "() mit komplexem Parameter:\r\n" + MCExpression.limitedOnEPSL(curResult.name, ErrorPartStringLength) + "\nrc = [ ERROR_UNKNOWN_METHOD ]");
                                         }
                                     }
                                 }
@@ -198,7 +198,7 @@ namespace SelvaRo
 
                             string strArgs;
                             string compStr_1, compStr_2;
-                            strArgs = MCExpression.getFirstAndSecondFctArg(SE1, str.Substring(m.Index + m.Length), out compStr_1, out compStr_2);
+                            strArgs = MCExpression.getFirstAndSecondFctArg(symEntry, str.Substring(m.Index + m.Length), out compStr_1, out compStr_2);
 
                             MCSymTab argStructure_1 = eval(compStr_1, level + 1);
                             MCSymTab argStructure_2 = eval(compStr_2, level + 1);
@@ -208,7 +208,7 @@ namespace SelvaRo
                             {
                                 curResult.id = MCSymTab.MCExprId.MCScalar;
 
-                                if (SE1.mcTrigFunction == MCSymTab.MCTrigFct.MCpow)
+                                if (symEntry.mcTrigFunction == MCSymTab.MCTrigFct.MCpow)
                                 {
                                     curResult.mcScalar = MCScalar.pow(argStructure_1.mcScalar, argStructure_2.mcScalar);
                                     break;
@@ -216,41 +216,41 @@ namespace SelvaRo
                                 else
                                 if ((argStructure_1.mcScalar.valueType == MCScalar.MCScalarValueType.REAL) && (argStructure_2.mcScalar.valueType == MCScalar.MCScalarValueType.REAL))
                                 {
-                                    curResult.mcScalar = new MCScalar(SE1.func2_ptr(  argStructure_1.mcScalar.d_value, argStructure_2.mcScalar.d_value ));
+                                    curResult.mcScalar = new MCScalar(symEntry.func2_ptr(  argStructure_1.mcScalar.d_value, argStructure_2.mcScalar.d_value ));
                                     break;
                                 }
                                 else
-                                if (SE1.funcC2_ptr == null)
+                                if (symEntry.funcC2_ptr == null)
                                 {
-                                    throw new System.Exception("Die Berechnung der Funktion [" + SE1.name + "(,)] ist mit komplexen Argumenten nicht möglich:\r\n[" + MCExpression.limitedOnEPSL(curResult.name, 64) + "] !\r\n");
+                                    throw new System.Exception("Die Berechnung der Funktion [" + symEntry.name + "(,)] ist mit komplexen Argumenten nicht möglich:\r\n[" + MCExpression.limitedOnEPSL(curResult.name, ErrorPartStringLength) + "] !\r\n");
                                 }
                                 else
                                 if ((argStructure_1.mcScalar.valueType == MCScalar.MCScalarValueType.COMPLEX) && (argStructure_2.mcScalar.valueType == MCScalar.MCScalarValueType.REAL))
                                 {
-                                    curResult.mcScalar = new MCScalar(SE1.funcC2_ptr(argStructure_1.mcScalar.z_value, argStructure_2.mcScalar.d_value));
+                                    curResult.mcScalar = new MCScalar(symEntry.funcC2_ptr(argStructure_1.mcScalar.z_value, argStructure_2.mcScalar.d_value));
                                     break;
                                 }
                                 else
                                 if ((argStructure_1.mcScalar.valueType == MCScalar.MCScalarValueType.REAL) && (argStructure_2.mcScalar.valueType == MCScalar.MCScalarValueType.COMPLEX))
                                 {
-                                    curResult.mcScalar = new MCScalar(SE1.funcC2_ptr(argStructure_1.mcScalar.d_value, argStructure_2.mcScalar.z_value));
+                                    curResult.mcScalar = new MCScalar(symEntry.funcC2_ptr(argStructure_1.mcScalar.d_value, argStructure_2.mcScalar.z_value));
                                     break;
                                 }
                                 else
                                 {
-                                    curResult.mcScalar = new MCScalar(SE1.funcC2_ptr(argStructure_1.mcScalar.z_value, argStructure_2.mcScalar.z_value));
+                                    curResult.mcScalar = new MCScalar(symEntry.funcC2_ptr(argStructure_1.mcScalar.z_value, argStructure_2.mcScalar.z_value));
                                     break;
                                 }
                             }
 
-                            throw new System.Exception("Funktionsparameter in " + m.Value + "(,) vom falschen Typ!\r\n" + MCExpression.limitedOnEPSL(str, 64));
+                            throw new System.Exception("Funktionsparameter in " + m.Value + "(,) vom falschen Typ!\r\n" + MCExpression.limitedOnEPSL(str, ErrorPartStringLength));
                         }
                         #endregion
 
                         #region Case-Default
                         default:
                         {
-                            throw new System.Exception("unbekannter Fall aufgetreten (id=[" + SE1.id.ToString() + "])!\r\n[" + MCExpression.limitedOnEPSL(str, 64) + "]");
+                            throw new System.Exception("unbekannter Fall aufgetreten (id=[" + symEntry.id.ToString() + "])!\r\n[" + MCExpression.limitedOnEPSL(str, ErrorPartStringLength) + "]");
                         }
                         #endregion
 
@@ -260,7 +260,7 @@ namespace SelvaRo
                         #endregion
                     }
                 }
-                else    // SE1 != null = Wenn Symbol m.Value (reguläre Teilausdrucksergänzung!) im hinterlegten eigenen Symboltable nicht gefunden wird:
+                else    // symEntry != null = Wenn Symbol m.Value (reguläre Teilausdrucksergänzung!) im hinterlegten eigenen Symboltable nicht gefunden wird:
                 {
                     throw new System.Exception("Unbekanntes Symbol!:   " + m.Value);
                 }
@@ -271,33 +271,33 @@ namespace SelvaRo
                 string expr = MCExpression.determineNextPartialExpression(str);
                 if (expr == null)
                 {
-                    throw new System.Exception("nicht vollendeter Ausdruck in Formel! --> [" + MCExpression.limitedOnEPSL(str, 64) + "]");
+                    throw new System.Exception("nicht vollendeter Ausdruck in Formel! --> [" + MCExpression.limitedOnEPSL(str, ErrorPartStringLength) + "]");
                 }
                 
                 curResult.name = expr;
                 
                 if ((str[0] == '+') || (str[0] == '-'))
                 {
-                    string A;
-                    if (!MCExpression.isNegative(expr, out A))
+                    string absStr;
+                    if (!MCExpression.isNegative(expr, out absStr))
                     {
-                        MCSymTab SE2 = eval(A, level + 1);
+                        MCSymTab operandResult = eval(absStr, level + 1);
 
-                        if (SE2.isScalar())
+                        if (operandResult.isScalar())
                         {
                             curResult.id = MCSymTab.MCExprId.MCScalar;
-                            curResult.mcScalar = SE2.mcScalar;
+                            curResult.mcScalar = operandResult.mcScalar;
                         }
 
                     }
                     else
                     {
-                        MCSymTab SE2 = eval(A, level + 1);
+                        MCSymTab operandResult = eval(absStr, level + 1);
 
-                        if (SE2.isScalar())
+                        if (operandResult.isScalar())
                         {
                             curResult.id = MCSymTab.MCExprId.MCScalar;
-                            curResult.mcScalar = - SE2.mcScalar;
+                            curResult.mcScalar = - operandResult.mcScalar;
                         }
                     }
                 }
@@ -305,12 +305,12 @@ namespace SelvaRo
                 if (str[0] == '(')
                 {
                     int nrOfBrackets;
-                    string resSE = MCExpression.determineInnerRoundBrackets2(expr, out nrOfBrackets);
+                    string resSE = MCExpression.determineInnerRoundBracketsAndCount(expr, out nrOfBrackets);
 
                     if (resSE != null)
                     {
-                        MCSymTab SE3 = eval(resSE, level + 1);
-                        SE3.copyTo(curResult);
+                        MCSymTab bracketResult = eval(resSE, level + 1);
+                        bracketResult.copyTo(curResult);
                         curResult.name = expr.Substring(0, resSE.Length + 2*nrOfBrackets);
                     }
 
@@ -321,7 +321,7 @@ namespace SelvaRo
 
             if (curResult.id == MCSymTab.MCExprId.MCUndef)
             {
-                throw new System.Exception("Unerwarteter Start in Formel!:\r\n" + MCExpression.limitedOnEPSL(str, 64));
+                throw new System.Exception("Unerwarteter Start in Formel!:\r\n" + MCExpression.limitedOnEPSL(str, ErrorPartStringLength));
             }
 
             if (curResult.name.Length >= str.Length)    // dieser String hier kann durch mehr-Operand-Funktion entstanden sein, wie min(x,y,z)
@@ -349,7 +349,7 @@ namespace SelvaRo
                 string otherPartialResult = MCExpression.determineNextPartialExpression(str.Substring(eqPos));
                 if (otherPartialResult == null)
                 {
-                    throw new System.Exception("Unerwarteter Teilausdruck in Formel!:\r\n" + MCExpression.limitedOnEPSL(str, 64));
+                    throw new System.Exception("Unerwarteter Teilausdruck in Formel!:\r\n" + MCExpression.limitedOnEPSL(str, ErrorPartStringLength));
                 }
 
                 op1 = new MCExprOperand();

@@ -215,7 +215,7 @@ namespace SelvaRo
         public string fctStr;
         public MCFctType mcFctType;
 
-        public MCScalar mcScalar_result;            // enthält Scalar bzw. Vektor-Result Struktur оder weitere Abstraktion wie z.B. Integral
+        public MCScalar mcScalar_result;            // enthält Scalar bzw. Vektor-Result Struktur oder weitere Abstraktion wie z.B. Integral
         public string mcFctStr_result;              // enthält Rechenvorschrift hier als Funktionsname wie min(y1, y2, 7)
 
         public string targetName;                   // das Targetsymbol ist das, dessen Formel im Target zugewiesen wurde, z.B. Uz_Av_E[2.731V]...AV_LtspCln    [V] = [Scalar]     : z.B. hier das 2.731V = Uz_Av_E[...]

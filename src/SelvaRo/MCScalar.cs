@@ -257,8 +257,8 @@ namespace SelvaRo
         {
             if (isSymbolic())
             {
-                if ((System.String.Compare(str_value, "inf") == 0) ||
-                    (System.String.Compare(str_value, "-inf") == 0) ||
+                if ((System.String.Compare(str_value, mcInf_Str) == 0) ||
+                    (System.String.Compare(str_value, "-" + mcInf_Str) == 0) ||
                     (System.String.Compare(str_value, mcInf_SysStr) == 0) ||
                     (System.String.Compare(str_value, "-" + mcInf_SysStr) == 0) ||
                     (System.String.Compare(str_value, System.Double.NegativeInfinity.ToString()) == 0))
@@ -277,7 +277,7 @@ namespace SelvaRo
         {
             if (isSymbolic())
             {
-                if ((System.String.Compare(str_value, "inf") == 0) ||
+                if ((System.String.Compare(str_value, mcInf_Str) == 0) ||
                      (System.String.Compare(str_value, mcInf_SysStr) == 0))
                 {
                     return true;
@@ -294,7 +294,7 @@ namespace SelvaRo
         {
             if (isSymbolic())
             {
-                if ((System.String.Compare(str_value, "-inf") == 0) ||
+                if ((System.String.Compare(str_value, "-" + mcInf_Str) == 0) ||
                      (System.String.Compare(str_value, "-" + mcInf_SysStr) == 0) ||
                      (System.String.Compare(str_value, System.Double.NegativeInfinity.ToString()) == 0))
                 {
@@ -364,44 +364,44 @@ namespace SelvaRo
                     return (this.str_value);
             }
 
-            MCOptions mom = MCOptions.getMainOptionElement();
+            MCOptions mainOptions = MCOptions.getMainOptionElement();
 
             if (valueType == MCScalarValueType.REAL)
             {
-                string formatStr = mom.getPrecisionDisplayFormat(prec);
-                System.IFormatProvider iff = mom.cultureProvider;
+                string formatStr = mainOptions.getPrecisionDisplayFormat(prec);
+                System.IFormatProvider formatProvider = mainOptions.cultureProvider;
 
-                valueString = d_value.ToString(formatStr, iff);
+                valueString = d_value.ToString(formatStr, formatProvider);
             }
             else if (valueType == MCScalarValueType.COMPLEX)
             {
-                string formatStr = mom.getPrecisionDisplayFormatForComplex(prec);
-                System.IFormatProvider iff = mom.cultureProvider;
+                string formatStr = mainOptions.getPrecisionDisplayFormatForComplex(prec);
+                System.IFormatProvider formatProvider = mainOptions.cultureProvider;
 
-                if (mom.mcComplexFormat == MCScalarComplexFormat.CARTESIAN)
+                if (mainOptions.mcComplexFormat == MCScalarComplexFormat.CARTESIAN)
                 {
                     if (z_value.Imaginary < 0.0)
                     {
-                        valueString = z_value.Real.ToString(formatStr, iff) + "-" +
-                                             System.Math.Abs(z_value.Imaginary).ToString(formatStr, iff) + "*i";
+                        valueString = z_value.Real.ToString(formatStr, formatProvider) + "-" +
+                                             System.Math.Abs(z_value.Imaginary).ToString(formatStr, formatProvider) + "*i";
                     }
                     else
                     {
-                        valueString = z_value.Real.ToString(formatStr, iff) + "+"
-                                            + z_value.Imaginary.ToString(formatStr, iff) + "*i";
+                        valueString = z_value.Real.ToString(formatStr, formatProvider) + "+"
+                                            + z_value.Imaginary.ToString(formatStr, formatProvider) + "*i";
                     }
                 }
                 else
                 {
                     if (z_value.Phase < 0.0)
                     {
-                        valueString = z_value.Magnitude.ToString(formatStr, iff) + "*exp(-"
-                                                + System.Math.Abs((z_value.Phase / System.Math.PI)).ToString(formatStr, iff) + "*pi*i)";
+                        valueString = z_value.Magnitude.ToString(formatStr, formatProvider) + "*exp(-"
+                                                + System.Math.Abs((z_value.Phase / System.Math.PI)).ToString(formatStr, formatProvider) + "*pi*i)";
                     }
                     else
                     {
-                        valueString = z_value.Magnitude.ToString(formatStr, iff) + "*exp("
-                                                + (z_value.Phase / System.Math.PI).ToString(formatStr, iff) + "*pi*i)";
+                        valueString = z_value.Magnitude.ToString(formatStr, formatProvider) + "*exp("
+                                                + (z_value.Phase / System.Math.PI).ToString(formatStr, formatProvider) + "*pi*i)";
                     }
                 }
             }
@@ -426,44 +426,44 @@ namespace SelvaRo
                     return (str_value);
             }
 
-            MCOptions mom = MCOptions.getMainOptionElement();
+            MCOptions mainOptions = MCOptions.getMainOptionElement();
 
             if (valueType == MCScalarValueType.REAL)
             {
-                string formatStr = mom.getPrecisionDisplayFormat(prec);
-                System.IFormatProvider iff = mom.cultureProvider;
+                string formatStr = mainOptions.getPrecisionDisplayFormat(prec);
+                System.IFormatProvider formatProvider = mainOptions.cultureProvider;
 
-                valueString = d_value.ToString(formatStr, iff);
+                valueString = d_value.ToString(formatStr, formatProvider);
             }
             else if (valueType == MCScalarValueType.COMPLEX)
             {
-                string formatStr = mom.getPrecisionDisplayFormatForComplex(prec);
-                System.IFormatProvider iff = mom.cultureProvider;
+                string formatStr = mainOptions.getPrecisionDisplayFormatForComplex(prec);
+                System.IFormatProvider formatProvider = mainOptions.cultureProvider;
 
-                if (mom.mcComplexFormat == MCScalarComplexFormat.CARTESIAN)
+                if (mainOptions.mcComplexFormat == MCScalarComplexFormat.CARTESIAN)
                 {
                     if (z_value.Imaginary < 0.0)
                     {
-                        valueString = z_value.Real.ToString(formatStr, iff) + " - " +
-                                             System.Math.Abs(z_value.Imaginary).ToString(formatStr, iff) + "*i";
+                        valueString = z_value.Real.ToString(formatStr, formatProvider) + " - " +
+                                             System.Math.Abs(z_value.Imaginary).ToString(formatStr, formatProvider) + "*i";
                     }
                     else
                     {
-                        valueString = z_value.Real.ToString(formatStr, iff) + " + "
-                                            + z_value.Imaginary.ToString(formatStr, iff) + "*i";
+                        valueString = z_value.Real.ToString(formatStr, formatProvider) + " + "
+                                            + z_value.Imaginary.ToString(formatStr, formatProvider) + "*i";
                     }
                 }
                 else
                 {
                     if (z_value.Phase < 0.0)
                     {
-                        valueString = z_value.Magnitude.ToString(formatStr, iff) + " * exp( - "
-                                                + System.Math.Abs(z_value.Phase / System.Math.PI).ToString(formatStr, iff) + " \u03c0 i )";
+                        valueString = z_value.Magnitude.ToString(formatStr, formatProvider) + " * exp( - "
+                                                + System.Math.Abs(z_value.Phase / System.Math.PI).ToString(formatStr, formatProvider) + " \u03c0 i )";
                     }
                     else
                     {
-                        valueString = z_value.Magnitude.ToString(formatStr, iff) + " * exp( "
-                                                + (z_value.Phase / System.Math.PI).ToString(formatStr, iff) + " \u03c0 i )";
+                        valueString = z_value.Magnitude.ToString(formatStr, formatProvider) + " * exp( "
+                                                + (z_value.Phase / System.Math.PI).ToString(formatStr, formatProvider) + " \u03c0 i )";
                     }
                 }
             }

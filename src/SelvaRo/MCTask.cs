@@ -75,13 +75,11 @@ namespace SelvaRo
         public static void waitAll(System.Threading.Tasks.Task[] actionWorker_Tasks) 
         {
             System.Threading.Tasks.Task.WaitAll(actionWorker_Tasks);
-            return;
         }
 
         public static void waitForever(System.Threading.Tasks.Task actionWorker_Task)
         {
             actionWorker_Task?.Wait();
-            return;
         }
 
         public static bool? waitForTask(System.Threading.Tasks.Task actionWorker_Task, int timeout_ms)
@@ -97,25 +95,25 @@ namespace SelvaRo
 
             if ((waitOk == false) && (mcErrorMsg != MCCancelWaitErrorMsg.NO_MSG))
             {
-                string errorMesssage = string.Empty;
+                string errorMessage = string.Empty;
                 switch (mcErrorMsg)
                 {
                     case MCCancelWaitErrorMsg.NO_MSG:
-                        errorMesssage = "Die Berechnung dauert auch nach einer Wartezeit noch an!\r\n\r\n"
+                        errorMessage = "Die Berechnung dauert auch nach einer Wartezeit noch an!\r\n\r\n"
                                         + "Die Rückgabe-Daten können nicht ausgewertet werden!";
                         break;
                     case MCCancelWaitErrorMsg.TIMING_ERROR_MSG:
-                        errorMesssage = "Synchronisierungsfehler bei der Daten-Übergabe am Ende der Berechnung! "
+                        errorMessage = "Synchronisierungsfehler bei der Daten-Übergabe am Ende der Berechnung! "
                                         + "Die Berechnung dauert auch nach einer Wartezeit noch an!\r\n\r\n"
                                         + "Die Rückgabe-Daten können nicht ausgewertet werden!";
                         break;
                     default:
-                        errorMesssage = "Die Berechnung dauert auch nach einer Wartezeit noch an!\r\n\r\n"
+                        errorMessage = "Die Berechnung dauert auch nach einer Wartezeit noch an!\r\n\r\n"
                                         + "Unknown case [" + mcErrorMsg.ToString() + "] for errorMessage!";
                         break;
                 }
                 System.Windows.Forms.MessageBox.Show(
-                    errorMesssage, "Fehler", System.Windows.Forms.MessageBoxButtons.OK,
+                    errorMessage, "Fehler", System.Windows.Forms.MessageBoxButtons.OK,
                             System.Windows.Forms.MessageBoxIcon.Warning);
             }
             return (waitOk);
