@@ -27,7 +27,7 @@ namespace IxleNia_Version1
 
 		public MVAddConstForm(object sender, MVModel pOM, List<MVConstDefinition> pOCL, string selectedName)
 		{
-			bool bAsigned = false;
+			bool bAssigned = false;
 
 			//
 			// Required for Windows Form Designer support
@@ -47,7 +47,7 @@ namespace IxleNia_Version1
 				{
 					if (string.Compare(ixConstDef.name, selectedName, false) == 0)
 					{
-						bAsigned = true;
+						bAssigned = true;
 						fillData(ixConstDef);
 						break;
 					}
@@ -55,7 +55,7 @@ namespace IxleNia_Version1
 			}
 			// A new constant defaults to real, which also disables the imaginary field through
 			// CheckedChanged.
-			if (bAsigned == false)
+			if (bAssigned == false)
 			{
 				radioButtonReal.Checked = true;
 			}	// if (bAssigned == false)
@@ -66,7 +66,7 @@ namespace IxleNia_Version1
 			textBoxName.Text = MVConstDef.name;
 
 			// An unknown property code fills nothing, and the type radio buttons stay unset.
-			if (MVConstDef.property == 1)
+			if (MVConstDef.property == (int)MVConstDefinition.mvConstProperty.REAL)
 			{
 				radioButtonReal.Checked = true;
 
@@ -75,7 +75,7 @@ namespace IxleNia_Version1
 
 				return;
 			}
-			if (MVConstDef.property == 2)
+			if (MVConstDef.property == (int)MVConstDefinition.mvConstProperty.COMPLEX)
 			{
 				radioButtonComplex.Checked = true;
 
@@ -104,9 +104,9 @@ namespace IxleNia_Version1
 
 				mvConstDef.z_value = System.Numerics.Complex.Zero;
 
-				// property 1 marks a real constant that uses d_value, 2 a complex one that uses
-				// z_value; fillData relies on the same codes.
-				mvConstDef.property = 1;
+				// REAL marks a constant that uses d_value and COMPLEX one that uses z_value; fillData
+				// relies on the same codes.
+				mvConstDef.property = (int)MVConstDefinition.mvConstProperty.REAL;
 			}
 			else if (radioButtonComplex.Checked)
 			{
@@ -127,7 +127,7 @@ namespace IxleNia_Version1
 				// rejects any non-empty rc_Str.
 				mvConstDef.z_value = new System.Numerics.Complex(dReal, dImag);
 
-				mvConstDef.property = 2;
+				mvConstDef.property = (int)MVConstDefinition.mvConstProperty.COMPLEX;
 			}
 
 			// The heading is added only when some field failed, so an empty rc_Str still means

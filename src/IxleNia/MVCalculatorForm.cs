@@ -258,7 +258,7 @@ namespace IxleNia_Version1
             }
         }
 
-        private void comboBoxFctName_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxFctMapName_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -529,7 +529,7 @@ namespace IxleNia_Version1
             comboBoxFctMapName.Name = "comboBoxFctMapName";
             comboBoxFctMapName.Size = new System.Drawing.Size(228, 21);
             comboBoxFctMapName.TabIndex = 1;
-            comboBoxFctMapName.SelectedIndexChanged += new EventHandler(comboBoxFctName_SelectedIndexChanged);
+            comboBoxFctMapName.SelectedIndexChanged += new EventHandler(comboBoxFctMapName_SelectedIndexChanged);
             // 
             // labelExpression
             // 

@@ -76,13 +76,12 @@ namespace IxleNia_Version1
       foreach (MVConstDefinition pOCD in this.localConstList)
       {
         this.listBoxConstants.Items.Add(pOCD.name);
-        // Property 1 marks a real value and 2 a complex one; any other value is shown as
-        // undefined.
-        if (pOCD.property == 1)
+        // Any property other than REAL or COMPLEX is shown as undefined.
+        if (pOCD.property == (int)MVConstDefinition.mvConstProperty.REAL)
         {
           this.listBoxValues.Items.Add(MVExpression.getValueString(pOCD.d_value));
         }
-        else if (pOCD.property == 2)
+        else if (pOCD.property == (int)MVConstDefinition.mvConstProperty.COMPLEX)
         {
           this.listBoxValues.Items.Add(MVExpression.getValueString(pOCD.z_value));
         }
@@ -192,8 +191,8 @@ namespace IxleNia_Version1
         // The selected name is passed through so the add dialog can start from the chosen
         // constant. With nothing selected it gets an empty string.
         string selectedName = (this.listBoxConstants.SelectedItem?.ToString() ?? string.Empty);
-        MVAddConstForm pOAC = new MVAddConstForm(this, this.pOrgModel, this.localConstList, selectedName);
-        if (pOAC.ShowDialog() == DialogResult.OK)
+        MVAddConstForm addConstForm = new MVAddConstForm(this, this.pOrgModel, this.localConstList, selectedName);
+        if (addConstForm.ShowDialog() == DialogResult.OK)
         {
           this.dialogDataChanged = true;
         }

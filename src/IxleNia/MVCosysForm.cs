@@ -254,7 +254,7 @@ namespace IxleNia_Version1
             }
         }
         // ---------------------------------------------------------------------------------
-        private bool coordSysListdiffersFrom(List<MVCoordSys> changedList, List<MVCoordSys> initialList)
+        private bool coordSysListDiffersFrom(List<MVCoordSys> changedList, List<MVCoordSys> initialList)
         {
             // Matching is by csType, so this assumes one entry per type in each list. A different
             // count alone counts as changed, for example a type added by Apply.
@@ -308,7 +308,7 @@ namespace IxleNia_Version1
                     }
                     // dialogDataChanged is only ever set true here, never reset, even if a later
                     // Apply restores the initial values.
-                    if (coordSysListdiffersFrom(pOrgCSList, initialCSList_ToCompare))
+                    if (coordSysListDiffersFrom(pOrgCSList, initialCSList_ToCompare))
                     {
                         dialogDataChanged = true;
                     }
@@ -352,7 +352,7 @@ namespace IxleNia_Version1
                     // Changing only the active type counts as a change even if no values were
                     // edited.
                     if (pOrgModel.cs.csType != this.initialCS.csType
-                        || coordSysListdiffersFrom(pOrgCSList, initialCSList_ToCompare))
+                        || coordSysListDiffersFrom(pOrgCSList, initialCSList_ToCompare))
                     {
                         // When nothing changed, DialogResult is left as it was. FormClosing may
                         // still set OK if an earlier Apply changed data.

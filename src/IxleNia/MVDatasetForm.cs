@@ -77,7 +77,7 @@ namespace IxleNia_Version1
           {
                MVDatasetDefinition dataItem = new MVDatasetDefinition();
                double lCnvVal;
-               string lFehl = "Es konnten nicht alle Felder fehlerfrei eingelesen werden:\n\n";
+               string strMessage = "Es konnten nicht alle Felder fehlerfrei eingelesen werden:\n\n";
 
                rc_Str = string.Empty;
                // Only surrounding whitespace is removed, so "  Messung 1 " becomes "Messung 1".
@@ -104,7 +104,7 @@ namespace IxleNia_Version1
                dataItem.visible = this.checkBoxVisible.Checked;
                // The heading is added only when at least one field failed, so an empty rc_Str
                // still means success.
-               if (rc_Str.Length > 0) rc_Str = lFehl + rc_Str;
+               if (rc_Str.Length > 0) rc_Str = strMessage + rc_Str;
                return dataItem;
           }
           /// <summary>

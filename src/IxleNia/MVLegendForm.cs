@@ -152,7 +152,7 @@ namespace IxleNia_Version1
 
             double dTemp;
 
-            String Temp_Str_01 = "Es konnten nicht alle Felder fehlerfrei eingelesen werden:\n\n";
+            String strMessage = "Es konnten nicht alle Felder fehlerfrei eingelesen werden:\n\n";
             rc_Str = String.Empty;
 
             //Fill the item
@@ -172,7 +172,7 @@ namespace IxleNia_Version1
 
             if (rc_Str.Length > 0)
             {
-                rc_Str = Temp_Str_01 + rc_Str;
+                rc_Str = strMessage + rc_Str;
             }
 
 

@@ -124,7 +124,7 @@ namespace IxleNia_Version1
 			double val;
 			// This header is prepended only when at least one field failed to parse, so an empty
 			// rc_Str means every field was read.
-			string	tmp_Str										= "Es konnten nicht alle Felder fehlerfrei eingelesen werden:\n\n";
+			string	strMessage										= "Es konnten nicht alle Felder fehlerfrei eingelesen werden:\n\n";
 
 			if (!MVExpression.getDoubleFromString(textBoxReMin.Text, out re.min)) {
 				rc_Str											+= "\t- min (linke Spalte)\r\n";
@@ -166,7 +166,7 @@ namespace IxleNia_Version1
 			im.gridSteps										= (int) val;
 			
 			if (rc_Str.Length > 0) {
-				rc_Str											= tmp_Str + rc_Str;
+				rc_Str											= strMessage + rc_Str;
 			}
 			
 			return mvMapDef;
@@ -294,10 +294,10 @@ namespace IxleNia_Version1
 				if (comboBoxMapName.SelectedItem == null) {
 					return;
 				}
-				string	vs								= comboBoxMapName.SelectedItem.ToString();
+				string	selectedName								= comboBoxMapName.SelectedItem.ToString();
 				// Names are matched with an exact, case-sensitive comparison, the same rule the
 				// add handler uses to choose between replace and append.
-				MVMapDefinition mvMapDef				= localDlgMapList.Find(x => string.Compare(x.name, vs) == 0);
+				MVMapDefinition mvMapDef				= localDlgMapList.Find(x => string.Compare(x.name, selectedName) == 0);
 				if (mvMapDef != null) {
 					// gefunden
 					fillData(mvMapDef);
@@ -395,16 +395,16 @@ namespace IxleNia_Version1
 		{
 			try {
 				MVMapDefinition mvMapDef								= getOnlyNecessaryDataForCalculator();
-				System.Collections.Generic.List<MVMapDefinition> mvML	= new System.Collections.Generic.List<MVMapDefinition>();
-				mvML.Add(mvMapDef);
+				System.Collections.Generic.List<MVMapDefinition> mvMapList	= new System.Collections.Generic.List<MVMapDefinition>();
+				mvMapList.Add(mvMapDef);
 				
 				// The calculator gets a one-entry list built from the current fields, not the
 				// stored map, so unsaved edits are evaluated.
-				using (MVCalculatorForm dlg								= new MVCalculatorForm(this, pOrgModel, null, mvML))
+				using (MVCalculatorForm dlg								= new MVCalculatorForm(this, pOrgModel, null, mvMapList))
 					dlg.ShowDialog();
 
-				mvML.Clear();
-				mvML										= null;
+				mvMapList.Clear();
+				mvMapList										= null;
 				
 			} catch (Exception err) {
 				MessageBox.Show("Bitte prüfen Sie Ihre Eingaben! Ein Fehler ist aufgetreten!\n\nMessage: [" +err.Message +"]\n", "Fehler", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);

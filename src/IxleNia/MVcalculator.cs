@@ -7,13 +7,13 @@ namespace IxleNia_Version1
 	internal static class MVCalculator
 	{
 		//-----kompilace (AS)-----------------
-		static System.Reflection.Assembly ass = null;
-		static Type aClass = null;
-		static System.Reflection.MethodInfo aMethod = null;
-		static object obj = null;
-		static System.Reflection.Assembly mappingAss = null;
-		static Type aMappingClass = null;
-		static System.Reflection.MethodInfo aMappingMethod = null;
+		static System.Reflection.Assembly fctAssembly = null;
+		static Type fctClass = null;
+		static System.Reflection.MethodInfo fctMethod = null;
+		static object fctObj = null;
+		static System.Reflection.Assembly mappingAssembly = null;
+		static Type mappingClass = null;
+		static System.Reflection.MethodInfo mappingMethod = null;
 		static object mappingObj = null;
 		//----------------
 		static string additionalFunctionsStr = "Private Function sqr(z as Complex) As Complex\nReturn z*z\nEnd Function\nPrivate Function sqr(x as Double) As Double\nReturn x*x\nEnd Function\nPrivate Function ln(x as Double) As Double\nReturn log(x)\nEnd Function\nPrivate Function ln(z as Complex) As Complex\nReturn complex.log(z)\nEnd Function\n" //nove funkce
@@ -34,17 +34,17 @@ namespace IxleNia_Version1
 			{
 				return (!rc);
 			}
-			System.CodeDom.Compiler.CompilerParameters compparams = new System.CodeDom.Compiler.CompilerParameters(null, string.Empty);
-			compparams.GenerateExecutable = false;
-			compparams.GenerateInMemory = true;
-			compparams.ReferencedAssemblies.Add("System.Numerics.dll");
+			System.CodeDom.Compiler.CompilerParameters compilerParameters = new System.CodeDom.Compiler.CompilerParameters(null, string.Empty);
+			compilerParameters.GenerateExecutable = false;
+			compilerParameters.GenerateInMemory = true;
+			compilerParameters.ReferencedAssemblies.Add("System.Numerics.dll");
 			string code = "Imports System.Math\nImports System.Numerics\nPublic Class Calculate\n"+additionalFunctionsStr+"Public Function CalcMapping(" + pt.variable + " as Complex) As Complex\n";
 			foreach (MVConstDefinition constVal in mvConstList)
 			{
-				if (constVal.property == 1) //realna
+				if (constVal.property == (int)MVConstDefinition.mvConstProperty.REAL) //realna
 				{
 					code += ("Dim "+constVal.name+" As Double = "+constVal.d_value.ToString(MVExpression.cultureProvider)+"\n");
-				} else if (constVal.property == 2) //komplexni
+				} else if (constVal.property == (int)MVConstDefinition.mvConstProperty.COMPLEX) //komplexni
 				{
 					code += ("Dim "+constVal.name+" As Complex = new Complex( "+constVal.z_value.Real.ToString(MVExpression.cultureProvider)+" , "+constVal.z_value.Imaginary.ToString(MVExpression.cultureProvider)+" )\n");
 				} //nema cenu zvlast dokazovat, ze nebude bez hodnoty
@@ -52,16 +52,16 @@ namespace IxleNia_Version1
 			code += "Dim i As Complex = Complex.ImaginaryOne\n";
 			code += "Dim j As Complex = Complex.ImaginaryOne\n";
 			code += "Return "+pt.mapStr+"\nEnd Function\nEnd Class\n";
-			Microsoft.VisualBasic.VBCodeProvider mvbprovider = new Microsoft.VisualBasic.VBCodeProvider();
-			System.CodeDom.Compiler.CompilerResults cr = mvbprovider.CompileAssemblyFromSource(compparams, new string[] { code });
-			if (cr.Errors.Count > 0)
+			Microsoft.VisualBasic.VBCodeProvider vbProvider = new Microsoft.VisualBasic.VBCodeProvider();
+			System.CodeDom.Compiler.CompilerResults results = vbProvider.CompileAssemblyFromSource(compilerParameters, new string[] { code });
+			if (results.Errors.Count > 0)
 			{
 				return(!rc);
 			}
-			mappingAss = cr.CompiledAssembly;
-			aMappingClass = mappingAss.GetType("Calculate");
-			aMappingMethod = aMappingClass.GetMethod("CalcMapping");
-			mappingObj = Activator.CreateInstance(aMappingClass);
+			mappingAssembly = results.CompiledAssembly;
+			mappingClass = mappingAssembly.GetType("Calculate");
+			mappingMethod = mappingClass.GetMethod("CalcMapping");
+			mappingObj = Activator.CreateInstance(mappingClass);
 			return rc;
 		}
 		//---------------------
@@ -72,17 +72,17 @@ namespace IxleNia_Version1
 			{
 				return (!rc);
 			}
-			System.CodeDom.Compiler.CompilerParameters compparams = new System.CodeDom.Compiler.CompilerParameters(null, string.Empty);
-			compparams.GenerateExecutable = false;
-			compparams.GenerateInMemory = true;
-			compparams.ReferencedAssemblies.Add("System.Numerics.dll");
+			System.CodeDom.Compiler.CompilerParameters compilerParameters = new System.CodeDom.Compiler.CompilerParameters(null, string.Empty);
+			compilerParameters.GenerateExecutable = false;
+			compilerParameters.GenerateInMemory = true;
+			compilerParameters.ReferencedAssemblies.Add("System.Numerics.dll");
 			string code = "Imports System.Math\nImports System.Numerics\nPublic Class Calculate\n"+additionalFunctionsStr+"Public Function Calc(" + pt.variable + " as Double) As Complex\n";
 			foreach (MVConstDefinition constVal in mvConstList)
 			{
-				if (constVal.property == 1) //realna
+				if (constVal.property == (int)MVConstDefinition.mvConstProperty.REAL) //realna
 				{
 					code += ("Dim "+constVal.name+" As Double = "+constVal.d_value.ToString(MVExpression.cultureProvider)+"\n");
-				} else if (constVal.property == 2) //komplexni
+				} else if (constVal.property == (int)MVConstDefinition.mvConstProperty.COMPLEX) //komplexni
 				{
 					code += ("Dim "+constVal.name+" As Complex = new Complex( "+constVal.z_value.Real.ToString(MVExpression.cultureProvider)+" , "+constVal.z_value.Imaginary.ToString(MVExpression.cultureProvider)+" )\n");
 				} //nema cenu zvlast dokazovat, ze nebude bez hodnoty
@@ -90,27 +90,27 @@ namespace IxleNia_Version1
 			code += "Dim i As Complex = Complex.ImaginaryOne\n";
 			code += "Dim j As Complex = Complex.ImaginaryOne\n";
 			code += "Return "+pt.fctStr+"\nEnd Function\nEnd Class\n";
-			Microsoft.VisualBasic.VBCodeProvider mvbprovider = new Microsoft.VisualBasic.VBCodeProvider();
-			System.CodeDom.Compiler.CompilerResults cr = mvbprovider.CompileAssemblyFromSource(compparams, new string[] { code });
-			if (cr.Errors.Count > 0)
+			Microsoft.VisualBasic.VBCodeProvider vbProvider = new Microsoft.VisualBasic.VBCodeProvider();
+			System.CodeDom.Compiler.CompilerResults results = vbProvider.CompileAssemblyFromSource(compilerParameters, new string[] { code });
+			if (results.Errors.Count > 0)
 			{
 				return(!rc);
 			}
-			ass = cr.CompiledAssembly;
-			aClass = ass.GetType("Calculate");
-			aMethod = aClass.GetMethod("Calc");
-			obj = Activator.CreateInstance(aClass);
+			fctAssembly = results.CompiledAssembly;
+			fctClass = fctAssembly.GetType("Calculate");
+			fctMethod = fctClass.GetMethod("Calc");
+			fctObj = Activator.CreateInstance(fctClass);
 			return rc;
 		}
 		//---------------------
 		public static System.Numerics.Complex Calc(double x)
 		{
-			var result = aMethod.Invoke(obj, new object[] { x });
+			var result = fctMethod.Invoke(fctObj, new object[] { x });
 			return (System.Numerics.Complex)result;
 		}
 		public static System.Numerics.Complex Calc(System.Numerics.Complex w)
 		{
-			var result = aMappingMethod.Invoke(mappingObj, new object[] { w });
+			var result = mappingMethod.Invoke(mappingObj, new object[] { w });
 			return (System.Numerics.Complex)result;
 		}
 	}

@@ -37,7 +37,7 @@ namespace IxleNia
         // remember all coord sys items (4) 
         private List<MVCoordSys> pOrgCSList;
         /// <summary>
-        /// Baseline built from getCopy of every entry at construction; coordSysListdiffersFrom
+        /// Baseline built from getCopy of every entry at construction; coordSysListDiffersFrom
         /// compares the edited list against it.
         /// </summary>
         private List<MVCoordSys> initialCSList_ToCompare;
@@ -303,7 +303,7 @@ namespace IxleNia
 
         }
         // ================================================================
-        private bool coordSysListdiffersFrom(List<MVCoordSys> changedList, List<MVCoordSys> initialList)
+        private bool coordSysListDiffersFrom(List<MVCoordSys> changedList, List<MVCoordSys> initialList)
         {
             // Different counts always count as changed; otherwise each edited entry is matched by
             // type, and a missing type or differsFrom returning true means changed. For example,
@@ -369,7 +369,7 @@ namespace IxleNia
                     }
 
                     // ---
-                    if (coordSysListdiffersFrom(pOrgCSList, initialCSList_ToCompare)) dialogDataChanged = true;
+                    if (coordSysListDiffersFrom(pOrgCSList, initialCSList_ToCompare)) dialogDataChanged = true;
                 }
                
             }
@@ -413,7 +413,7 @@ namespace IxleNia
                     // set current coordsys at end cp 
                     // ---
                     // check if type == new type oder wenn andere typen geändert worden sind.
-                    if (pOrgModel.mvGraphics.cs.csType != initialCS.csType || coordSysListdiffersFrom(pOrgCSList, initialCSList_ToCompare)) // new type 
+                    if (pOrgModel.mvGraphics.cs.csType != initialCS.csType || coordSysListDiffersFrom(pOrgCSList, initialCSList_ToCompare)) // new type 
                     {
                         DialogResult = DialogResult.OK;
                     }
