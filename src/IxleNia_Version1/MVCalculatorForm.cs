@@ -152,7 +152,7 @@ namespace IxleNia_Version1
             {
                 // With no variable typed, a placeholder name and value 0 are used, so an
                 // expression without a variable can still be evaluated.
-                mvFctDef.variable = "ks2cbwd_g8r";
+                mvFctDef.variable = MVExpression.mvInternalDummyVariableName;
                 mvFctDef.xmin     = 0;
             }
             else
@@ -184,7 +184,7 @@ namespace IxleNia_Version1
             mvMapDef.mapStr = MVExpression.prepareForProcessing(textBoxFunction.Text);
             if (textBoxVariable.Text.Trim().Length == 0)
             {
-                mvMapDef.variable = "ks2cbwd_g8r";
+                mvMapDef.variable = MVExpression.mvInternalDummyVariableName;
                 mvMapDef.re.min     = 0;
                 mvMapDef.im.min     = 0;
             }
