@@ -83,7 +83,7 @@ namespace IxleNia
                 MVSinglePlot? existing = mvModel.mvSinglePlotList.Find(x => String.Compare(x.name, mvFctDef.name) == 0);
                 if (existing == null)
                 {
-                    if (mvModel.mvSinglePlotList.Count < 300)
+                    if (mvModel.mvSinglePlotList.Count < MVModel.Const_MaxNrOfPlots)
                         mvModel.mvSinglePlotList.Add(mvFctDef);
                     else
                         droppedPlotsCounter++;
@@ -109,7 +109,7 @@ namespace IxleNia
                 MVSinglePlot? existing = mvModel.mvSinglePlotList.Find(x => String.Compare(x.name, mvDatasetDef.name) == 0);
                 if (existing == null)
                 {
-                    if (mvModel.mvSinglePlotList.Count < 300)
+                    if (mvModel.mvSinglePlotList.Count < MVModel.Const_MaxNrOfPlots)
                         mvModel.mvSinglePlotList.Add(mvDatasetDef);
                     else
                         droppedPlotsCounter++;
@@ -135,7 +135,7 @@ namespace IxleNia
                 MVSinglePlot? existing = mvModel.mvSinglePlotList.Find(x => String.Compare(x.name, mvMapDef.name) == 0);
                 if (existing == null)
                 {
-                    if (mvModel.mvSinglePlotList.Count < 300)
+                    if (mvModel.mvSinglePlotList.Count < MVModel.Const_MaxNrOfPlots)
                         mvModel.mvSinglePlotList.Add(mvMapDef);
                     else
                         droppedPlotsCounter++;
@@ -156,7 +156,7 @@ namespace IxleNia
             foreach (IxleNia_Version1.MVConstDefinition ixlenia1_ConstDef in ixlenia1_Model.mvConstList)        
             {
                 MCScalar mvScalar;
-                if (ixlenia1_ConstDef.property == 2)
+                if (ixlenia1_ConstDef.property == (int)IxleNia_Version1.MVConstDefinition.mvConstProperty.COMPLEX)
                     mvScalar = new MCScalar(ixlenia1_ConstDef.name, ixlenia1_ConstDef.z_value, MCScalar.MCScalarType.INTERMEDIATE);
                 else
                     mvScalar = new MCScalar(ixlenia1_ConstDef.name, ixlenia1_ConstDef.d_value, MCScalar.MCScalarType.INTERMEDIATE);
@@ -164,7 +164,7 @@ namespace IxleNia
                 MCScalar? existing = mvModel.mcScalarList.Find(x => String.Compare(x.name, ixlenia1_ConstDef.name) == 0);
                 if (existing == null)
                 {
-                    if (mvModel.mcScalarList.Count < 200)
+                    if (mvModel.mcScalarList.Count < MVModel.Const_MaxNrOfScalars)
                         mvModel.mcScalarList.Add(mvScalar);
                     else
                         droppedConstsCounter++;

@@ -69,14 +69,14 @@ namespace IxleNia
                // The pattern is anchored at the start but not at the end. Success below also
                // requires that the match covers the whole trimmed string.
                string lCnvStr = str.Trim();
-               Match mxctx = rxAlsoNegNumberMatch.Match(lCnvStr);
-               if (mxctx.Success)
+               Match match = rxAlsoNegNumberMatch.Match(lCnvStr);
+               if (match.Success)
                {
                     // Parsed with en-US, so the decimal mark is '.'. For example "-.5e2" gives
                     // -50, and "1,5" fails.
-                    d_value = double.Parse(mxctx.Value, MVExpression.cultureProvider);
+                    d_value = double.Parse(match.Value, MVExpression.cultureProvider);
                     // A partial match still sets d_value: "12abc" yields 12 but returns false.
-                    return (mxctx.Length == lCnvStr.Length);
+                    return (match.Length == lCnvStr.Length);
                }
                d_value = 0.0;
                return false;
@@ -160,10 +160,10 @@ namespace IxleNia
           /// <returns>true bei Erfolg, false im anderen Falle</returns>
           public static bool isValidSymbolMatch(string n)
           {
-               Match dxs_ctx = rxSymbolMatch.Match(n);
+               Match match = rxSymbolMatch.Match(n);
                // The whole string must match the pattern: "x1_" passes, while "1x" and "ab-c"
                // fail. An empty string fails because a letter is required first.
-               return (dxs_ctx.Success && (dxs_ctx.Length == n.Length));
+               return (match.Success && (match.Length == n.Length));
           }
           /// <summary>  
           /// prüft, ob eine Zeichenfolge einem bereits intern verwendetem Namen entspricht <para> 

@@ -303,13 +303,8 @@ namespace IxleNia
         int iStyle = -1;
         int iCurve = -1;
 
-        List<MVSinglePlot> localFSPL;
-
         MVPen localPenU;
         MVPen localPenV;
-
-
-        localFSPL = localPlotList;
 
 
         // suche nach dem Namen
@@ -317,13 +312,13 @@ namespace IxleNia
                     ? String.Empty : comboBoxName.SelectedItem.ToString();
         // Lookup is by exact, case-sensitive name; with duplicate names, Find returns the first
         // match.
-        MVSinglePlot MVSP = localFSPL.Find(x => String.Compare(x.name, name) == 0);
+        MVSinglePlot singlePlot = localPlotList.Find(x => String.Compare(x.name, name) == 0);
 
-        // MVSP is null when the name is not found. All the ?. comparisons then fail, and the
+        // singlePlot is null when the name is not found. All the ?. comparisons then fail, and the
         // handler returns before touching the controls.
-        if (MVSP?.isFunction() == true)
+        if (singlePlot?.isFunction() == true)
   			{
-  				localPenU = MVSP.mvPen;
+  				localPenU = singlePlot.mvPen;
   				localPenV = null;
   				colors = fctColors;
   				styles = fctStyle;
@@ -331,9 +326,9 @@ namespace IxleNia
           groupBoxU.Text = "Linie";
           groupBoxV.Text = string.Empty;
   			}
-  			else if (MVSP?.isDataset() == true)
+  			else if (singlePlot?.isDataset() == true)
   			{
-  				localPenU = MVSP.mvPen;
+  				localPenU = singlePlot.mvPen;
   				localPenV = null;
   				colors = dsColors;
   				styles = dsStyle;
@@ -341,16 +336,16 @@ namespace IxleNia
           groupBoxU.Text = "Linie";
           groupBoxV.Text = string.Empty;
         }
-  			else if (MVSP?.isMapping() == true)
+  			else if (singlePlot?.isMapping() == true)
         {
           // Mappings carry two pens, one for lines of constant u and one for lines of constant v.
           // The group titles follow the notation, so polar mappings show r and phi.
-          localPenU = ((MVMapDefinition) MVSP).mvPenUConst;
-          localPenV = ((MVMapDefinition) MVSP).mvPenVConst;
+          localPenU = ((MVMapDefinition) singlePlot).mvPenUConst;
+          localPenV = ((MVMapDefinition) singlePlot).mvPenVConst;
   				colors = mapColors;
   				styles = mapStyle;
           curve = mapCurve;
-          if (((MVMapDefinition) MVSP).notation == MVMapDefinition.mvMapNotation.POLAR)
+          if (((MVMapDefinition) singlePlot).notation == MVMapDefinition.mvMapNotation.POLAR)
   				{
   					groupBoxU.Text = "Linien r=konst.";
   					groupBoxV.Text = "Linien phi=konst.";
@@ -482,26 +477,26 @@ namespace IxleNia
         // suche nach dem Namen
         string name = (comboBoxName.SelectedItem == null)
                     ? String.Empty : comboBoxName.SelectedItem.ToString();
-        MVSinglePlot? MVSinglePlot = localPlotList.Find(x => String.Compare(x.name, name) == 0);
+        MVSinglePlot? singlePlot = localPlotList.Find(x => String.Compare(x.name, name) == 0);
 
-        if (MVSinglePlot?.isFunction() == true)
+        if (singlePlot?.isFunction() == true)
         {
-          mvpU = ((MVFctDefinition) MVSinglePlot).mvPen;
+          mvpU = singlePlot.mvPen;
           colors = fctColors;
           styles = fctStyle;
           curve = fctCurve;
         }
-        else if (MVSinglePlot?.isDataset() == true)
+        else if (singlePlot?.isDataset() == true)
         {
-          mvpU = ((MVDatasetDefinition) MVSinglePlot).mvPen;
+          mvpU = singlePlot.mvPen;
           colors = dsColors;
           styles = dsStyle;
           curve = dsCurve;
         }
-        else if (MVSinglePlot?.isMapping() == true)
+        else if (singlePlot?.isMapping() == true)
         {
-          mvpU = ((MVMapDefinition) MVSinglePlot).mvPenUConst;
-          mvpV = ((MVMapDefinition) MVSinglePlot).mvPenVConst;
+          mvpU = ((MVMapDefinition) singlePlot).mvPenUConst;
+          mvpV = ((MVMapDefinition) singlePlot).mvPenVConst;
           colors = mapColors;
           styles = mapStyle;
           curve = mapCurve;

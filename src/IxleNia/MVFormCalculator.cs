@@ -194,7 +194,7 @@ namespace IxleNia
       string msg_Str = "Es konnten nicht alle Felder fehlerfrei eingelesen " + "werden:\r\n\r\n";
       rc_Str = string.Empty;
       x0 = null;
-      double _tmp;
+      double reValue;
       MCExpressionEval eval = new MCExpressionEval(pOrgModel.mcScalarList);
       // Stored in its processed form, and validationCheck tests this form for emptiness.
       fctData.mcFct.fctStr = MVExpression.prepareForProcessing(textBoxFunction.Text);
@@ -203,13 +203,13 @@ namespace IxleNia
       {
         if(radioButtonRealType.Checked)
         {
-          if(MVExpression.getDoubleFromString(textBoxVariableReValue.Text, out _tmp) == false)
+          if(MVExpression.getDoubleFromString(textBoxVariableReValue.Text, out reValue) == false)
           {
             rc_Str += "\t- Re{x}\r\n";
           }
           // If rc_Str is non-empty, the caller discards this scalar and shows the message instead
           // of evaluating.
-          x0 = new MCScalar(fctData.variable, _tmp, MCScalar.MCScalarType.INTERMEDIATE);
+          x0 = new MCScalar(fctData.variable, reValue, MCScalar.MCScalarType.INTERMEDIATE);
         }
         else if(radioButtonComplexType.Checked)
         {
@@ -223,8 +223,7 @@ namespace IxleNia
             rc_Str += "\t- Im{x}\r\n";
           }
           // For example, Re 1 and Im -2 give the value 1 - 2i.
-          Complex c_tmp = new Complex(rx, ry);
-          x0 = new MCScalar(fctData.variable, c_tmp, MCScalar.MCScalarType.INTERMEDIATE);
+          x0 = new MCScalar(fctData.variable, new Complex(rx, ry), MCScalar.MCScalarType.INTERMEDIATE);
         }
         else
           rc_Str += "\t- fehlende Anwahl reeller oder komplexer Variable\r\n";

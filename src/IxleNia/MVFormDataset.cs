@@ -270,9 +270,9 @@ namespace IxleNia
                         {
                             // For example, with 300 plots already present a new name is refused
                             // and nothing is added. The OK/Cancel answer is not used.
-                            if (localPlotList.Count >= 300)
+                            if (localPlotList.Count >= MVModel.Const_MaxNrOfPlots)
                             {
-                                MessageBox.Show(string.Format("Die maximale Anzahl [{0}] von Plots ist bereits erreicht! Die Datenreihe kann nicht in die Liste aufgenommen werden!", 300), "Hinweis", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                                MessageBox.Show(string.Format("Die maximale Anzahl [{0}] von Plots ist bereits erreicht! Die Datenreihe kann nicht in die Liste aufgenommen werden!", MVModel.Const_MaxNrOfPlots), "Hinweis", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
                                 return;
                             }
                         }

@@ -230,8 +230,8 @@ namespace IxleNia {
 						if (mvSinglePlot != null)
 							localPlotList.Remove(mvSinglePlot);
 						else {
-							if (localPlotList.Count >= 300) {
-								MessageBox.Show("Die maximale Anzahl [" + 300 +
+							if (localPlotList.Count >= MVModel.Const_MaxNrOfPlots) {
+								MessageBox.Show("Die maximale Anzahl [" + MVModel.Const_MaxNrOfPlots +
 									"] von Plots ist bereits erreicht! Die Funktion kann nicht in die Liste aufgenommen werden!",
 									"Hinweis", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
 								return;

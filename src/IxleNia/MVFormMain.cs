@@ -2312,8 +2312,7 @@ Abhilfe schafft evtl. ein nochmaliger Kopier-Versuch!
             {
                 // The cursor was already restored at the start of the method, so only the message
                 // is needed here.
-                string stmp = "Fehler beim Kopieren!";
-                showStdExceptionMessage(exc, stmp);
+                showStdExceptionMessage(exc, "Fehler beim Kopieren!");
             }
         }
         #endregion private void editCopyEmfMenuItem_Click_Continued(MVCalculationObjPassed mvObj)

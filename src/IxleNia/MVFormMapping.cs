@@ -439,8 +439,8 @@ namespace IxleNia {
 
                             // The limit counts every plot in the list, not only mappings; updates
                             // and replacements skip it.
-                            if(this.localPlotList.Count >= 300) {
-                                MessageBox.Show("Die maximale Anzahl [" + 300.ToString() + "] von Plots ist bereits erreicht! Die Funktion kann nicht in die Liste aufgenommen werden!",
+                            if(this.localPlotList.Count >= MVModel.Const_MaxNrOfPlots) {
+                                MessageBox.Show("Die maximale Anzahl [" + MVModel.Const_MaxNrOfPlots.ToString() + "] von Plots ist bereits erreicht! Die Funktion kann nicht in die Liste aufgenommen werden!",
                                                     "Hinweis",
                                                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 return;
